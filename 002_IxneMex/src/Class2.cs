@@ -1,8 +1,3 @@
-using PFSC.Api;
-using PFSC.BaseDados;
-using PFSC.pessoa;
-using PFSC.WeiXinCaiDan;
-using PFSC.xml;
 using Microsoft.AspNet.SignalR.Client;
 using System;
 using System.Collections.Generic;

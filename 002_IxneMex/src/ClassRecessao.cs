@@ -12,7 +12,7 @@ namespace IxneMex
         /// The database file sits under the working directory, so it moves if the process starts
         /// from a different folder.
         /// </summary>
-        private string dbR = Directory.GetCurrentDirectory() + " \\shuju\\shujuR.db";
+        private string dbR = Directory.GetCurrentDirectory() + "/shuju/shujuR.db";
         public string tipodocumentox;
         public string documentoNumx;
         public string totalx;
