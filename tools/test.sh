@@ -1,17 +1,26 @@
 #!/usr/bin/env bash
-# Builds both projects and the tests, runs the tests under Mono on a virtual display, prints "N passed, N failed".
-set -o pipefail
+# Builds both projects and the tests, runs each test class in its own Mono process on a virtual display
+# (the windows keep static state), prints "N passed, N failed".
 cd "$(dirname "$0")/.."
 dotnet build -c Release 001_ClassLibrary1c/ClassLibrary1c.csproj -v q -nologo || exit 1
 dotnet build -c Release tests/IxneMex.Tests/IxneMex.Tests.csproj -v q -nologo || exit 1
+# The e-fatura stand-in answers for the host name the code posts to.
+grep -q services.efatura.cv /etc/hosts 2>/dev/null || echo "127.0.0.1 services.efatura.cv" >> /etc/hosts
 out=tests/IxneMex.Tests/bin/Release/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
-xvfb-run -a mono "$runner" "$out/IxneMex.Tests.dll" -noshadow -xml /tmp/ixnemex-tests.xml "$@"
-rc=$?
-python3 - <<'PY'
-import xml.etree.ElementTree as E
-a = E.parse('/tmp/ixnemex-tests.xml').getroot().find('assembly')
-print(f"{a.get('passed')} passed, {a.get('failed')} failed")
+results=$(mktemp -d)
+rc=0
+for f in tests/IxneMex.Tests/*Tests.cs; do
+  c=$(basename "$f" .cs)
+  timeout 600 xvfb-run -a mono "$runner" "$out/IxneMex.Tests.dll" -noshadow -class "IxneMex.Tests.$c" -xml "$results/$c.xml" "$@" || rc=1
+done
+python3 - "$results" <<'PY'
+import sys, glob, xml.etree.ElementTree as E
+p = f = 0
+for x in glob.glob(sys.argv[1] + '/*.xml'):
+    for a in E.parse(x).getroot().iter('assembly'):
+        p += int(a.get('passed')); f += int(a.get('failed'))
+print(f"{p} passed, {f} failed")
 PY
 exit $rc

@@ -262,7 +262,9 @@ CREATE TABLE dbo.expirapro (
     cod nvarchar(50),
     estoque float,
     empresaid bigint,
-    fendianid int
+    fendianid int,
+    pihao nvarchar(50),
+    validade datetime
 );
 CREATE TABLE dbo.caixaTongbu (
     id int IDENTITY(1,1) PRIMARY KEY,
@@ -293,7 +295,11 @@ CREATE TABLE dbo.KEHU (
     nif nvarchar(50),
     point float,
     zheke float,
-    empresaid bigint
+    empresaid bigint,
+    email nvarchar(200),
+    local nvarchar(300),
+    detail nvarchar(500),
+    picpath nvarchar(300)
 );
 CREATE TABLE dbo.workSalario (
     id int IDENTITY(1,1) PRIMARY KEY,
@@ -317,11 +323,26 @@ CREATE TABLE dbo.workSalario (
 CREATE TABLE dbo.fendian (
     fendian nvarchar(200),
     fendianid int,
-    empresaid bigint
+    empresaid bigint,
+    nif nvarchar(50),
+    tel nvarchar(50),
+    movel nvarchar(50),
+    local nvarchar(300),
+    descrip nvarchar(300),
+    jifenbili float,
+    pathShare nvarchar(300),
+    estoqueD int,
+    isjiageDuli int,
+    LED nvarchar(20),
+    serie nvarchar(20)
 );
 CREATE TABLE dbo.caixa (
     name nvarchar(100),
-    fendianid int
+    fendianid int,
+    id int IDENTITY(1,1) PRIMARY KEY,
+    mima nvarchar(100),
+    zhiwei nvarchar(50),
+    empresaid bigint
 );
 CREATE TABLE dbo.pcLista (
     pc nvarchar(50),
@@ -374,4 +395,109 @@ CREATE TABLE dbo.gongsiGuanlian (
     gempresaid bigint,
     gshujuku nvarchar(50),
     gdescrip nvarchar(200)
+);
+
+CREATE TABLE dbo.efatura (
+    fendianid int,
+    empresaid bigint,
+    isefatura int,
+    reposi nvarchar(1),
+    cerpath nvarchar(200),
+    cerpassword nvarchar(200),
+    cer varbinary(max),
+    tokenA nvarchar(max),
+    factorTalao int,
+    factorRecibo int,
+    numRCE int
+);
+
+CREATE TABLE dbo.history (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    history nvarchar(1000),
+    shijian datetime,
+    caixa nvarchar(100),
+    fendianid int,
+    empresaid bigint
+);
+
+CREATE TABLE dbo.xiaoxi (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    empresaid bigint,
+    xiaoxi nvarchar(2000),
+    shijian datetime,
+    yidu int
+);
+
+CREATE TABLE dbo.teuRetencao (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    nfatura nvarchar(50),
+    tipoDoc nvarchar(50),
+    valorRetido float,
+    total float,
+    cliente nvarchar(200),
+    nif nvarchar(50),
+    data datetime,
+    LED int,
+    fendianid int,
+    empresaid bigint
+);
+
+CREATE TABLE dbo.estoqueAccount (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    StockAccountNumber nvarchar(50),
+    WarehouseID nvarchar(50),
+    ProductCode nvarchar(50),
+    ProductType nvarchar(5),
+    ProductStatus nvarchar(20),
+    UOMPhysicalStock nvarchar(20),
+    UOMtoUOMBaseConversionFactor nvarchar(20),
+    UnitPrice nvarchar(20),
+    StockCharacteristicsValue nvarchar(100),
+    empresaid bigint
+);
+
+CREATE TABLE dbo.solution (
+    ID int IDENTITY(1,1) PRIMARY KEY,
+    descrip nvarchar(300),
+    procod nvarchar(50),
+    quanti float,
+    empresaid bigint
+);
+
+CREATE TABLE dbo.factura (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    nrecibo nvarchar(80),
+    nfactura nvarchar(50),
+    kehuid nvarchar(50),
+    empresaid bigint,
+    fendianid int,
+    pago float,
+    pdfname nvarchar(300),
+    caixa nvarchar(100),
+    isento float,
+    shijian datetime
+);
+
+CREATE TABLE dbo.facturaLoja (
+    id int IDENTITY(1,1) PRIMARY KEY,
+    nrecibo nvarchar(80),
+    nfactura nvarchar(50),
+    fendianid int,
+    pago float,
+    pdfname nvarchar(300),
+    caixa nvarchar(100),
+    isento float,
+    shijian datetime
+);
+
+CREATE TABLE dbo.empresa (
+    empresaid bigint,
+    empresa nvarchar(200),
+    nif nvarchar(50),
+    local nvarchar(300),
+    tel nvarchar(50),
+    movel nvarchar(50),
+    email nvarchar(200),
+    iva float,
+    daoqi datetime
 );

@@ -84,7 +84,7 @@ namespace IxneMex
                 string connectionstring = Class2.connetionString;
                 SqlConnection cnn = new SqlConnection(connectionstring);
 
-                SqlCommand oledbC = new SqlCommand(@"delete dbo.recibodetail2  where  id=@id Update recibo set pago-=@subtotal where num=@num and empresaid=@empresaid  Update talaoenvia set total-=@subtotal where empresaid=@empresaid and numrecibo=@num  ", cnn);
+                SqlCommand oledbC = new SqlCommand(@"delete dbo.recibodetail" + (chushux == 5 ? 2 : 3) + @"  where  id=@id Update recibo set pago-=@subtotal where num=@num and empresaid=@empresaid  Update talaoenvia set total-=@subtotal where empresaid=@empresaid and numrecibo=@num  ", cnn);
                 oledbC.Parameters.AddWithValue("@id", id);
                 oledbC.Parameters.AddWithValue("@subtotal", subtotal);
                 oledbC.Parameters.AddWithValue("@num", num);

@@ -442,7 +442,7 @@ namespace IxneMex
                             // pay", when checkBox1 is ticked.
                             pagname = "Retenção Teu";
                         }
-                        f10.insertdeve(long.Parse(f1.empresaid.Text), int.Parse(f1.fendianid.Text), txtNtalao.Text, double.Parse(this.txtTotal.Text), this.cliente.Text, this.tel.Text, this.kehuid.Text, double.Parse(this.txtEntrega.Text), double.Parse(this.txtTroco.Text), date, pagname, 0, f1.operador.Text, nfatura, IudRe, PAYWAY,cnn);
+                        f10.insertdeve(long.Parse(f1.empresaid.Text), int.Parse(f1.fendianid.Text), txtNtalao.Text, double.Parse(this.txtTotal.Text), this.cliente.Text, this.tel.Text, this.kehuid.Text, double.Parse(this.txtEntrega.Text), -double.Parse(this.txtTroco.Text), date, pagname, 0, f1.operador.Text, nfatura, IudRe, PAYWAY,cnn);
 
 
                         if (txtReceiptTypeCode.Text.Equals("4"))

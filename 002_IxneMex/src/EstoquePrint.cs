@@ -228,10 +228,10 @@ namespace IxneMex
             document.AddKeywords(""); //关键词
             document.AddSubject(""); //主题 
             document.AddTitle(""); //标题
-            Font f_18 = FontFactory.GetFont("arial", 11.0f, Font.NORMAL, BaseColor.BLACK);
-            Font f_14 = FontFactory.GetFont("arial", 10.0f, Font.BOLD, BaseColor.BLACK);
-            Font f_12 = FontFactory.GetFont("arial", 9.0f, Font.NORMAL, BaseColor.BLACK);
-            Font f_10 = FontFactory.GetFont("arial", 8.0f, Font.NORMAL, BaseColor.BLACK);
+            Font f_18 = FontFactory.GetFont("arial", 11.0f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            Font f_14 = FontFactory.GetFont("arial", 10.0f, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+            Font f_12 = FontFactory.GetFont("arial", 9.0f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
+            Font f_10 = FontFactory.GetFont("arial", 8.0f, iTextSharp.text.Font.NORMAL, BaseColor.BLACK);
             try
             {
                 //添加标题

@@ -58,7 +58,7 @@ namespace IxneMex
             // Dots in the client name become spaces and only the two ends are trimmed. For
             // example, number 12 with client "Cliente A. Lda" gives "12(Cliente A  Lda).pdf", with
             // a double space inside. Two invoices share a file name only if their numbers match.
-            string filepath = filename + "(" + cliente.Text.Replace(".", " ").Trim() + ").pdf";
+            string filepath = filename.Replace("/", "") + "(" + cliente.Text.Replace(".", " ").Trim() + ").pdf";
             
 
             // The invoice is recorded before any PDF work starts. An exception further down still
@@ -714,7 +714,7 @@ namespace IxneMex
             pu13.BorderWidthRight = 0f;
             table6.AddCell(pu13);
 
-            PdfPCell pu14 = new PdfPCell(new Phrase("form:" + nrecibo.Text, Songti));
+            PdfPCell pu14 = new PdfPCell(new Phrase("from:" + nrecibo.Text, Songti));
             pu14.HorizontalAlignment = Element.ALIGN_RIGHT;
             pu14.BorderWidthBottom = 0f;
             pu14.BorderWidthTop = 0f;

@@ -549,7 +549,7 @@ namespace IxneMex
             cella.BorderWidthLeft = 0;
             cella.BorderWidthRight = 0;
             headertable.AddCell(cella);
-            cella = new PdfPCell(new Phrase("form:" + nrecibo.Text, title));
+            cella = new PdfPCell(new Phrase("from:" + nrecibo.Text, title));
             cella.HorizontalAlignment = 2;
             cella.BorderWidthBottom = 0;
             cella.BorderWidthTop = 0;

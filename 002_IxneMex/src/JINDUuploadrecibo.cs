@@ -13,8 +13,8 @@ namespace IxneMex
 {
     public partial class JINDUuploadrecibo : Form
     {
-        private string dbpath = Directory.GetCurrentDirectory() + " \\shuju\\shuju1.db";
-        private string dbpath2 = Directory.GetCurrentDirectory() + " \\shuju\\shuju2.db";
+        private string dbpath = Directory.GetCurrentDirectory() + "/shuju/shuju1.db";
+        private string dbpath2 = Directory.GetCurrentDirectory() + "/shuju/shuju2.db";
         Class6 c6 = new Class6();
         public JINDUuploadrecibo()
         {

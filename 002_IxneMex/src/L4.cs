@@ -19,7 +19,7 @@ namespace IxneMex
         int xp = 0;
         int xfind = 0;
         private Double xtotal;
-        string dbpath = System.IO.Directory.GetCurrentDirectory() + " \\shuju\\shuju.db";
+        string dbpath = System.IO.Directory.GetCurrentDirectory() + "/shuju/shuju.db";
         /// <summary>
         /// Both forms are looked up once, when this form is built. They are null unless a form of
         /// that name was open at that moment.
@@ -185,7 +185,7 @@ namespace IxneMex
             // read from f1, even on the froml4 path where the checkbox comes from f11.
             if (cmdstr.Contains("@fendianid"))
             {
-                command.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
+                command.Parameters.AddWithValue("@fendianid", Class2.fendianid);
             }
             if (cmdstr.Contains("@tipo"))
             {
@@ -209,7 +209,7 @@ namespace IxneMex
             // Page count for the pager, at 56 products per page. For example, 60 matching products
             // give 60 / 56 + 1 = 2 pages. xp keeps the raw count so the title can show how many
             // products were found.
-            return (countx / 56 + 1);
+            return ((countx + 55) / 56);
         }
         private int countP56(string tipo)
         {
@@ -327,7 +327,7 @@ namespace IxneMex
             SQLiteCommand command = new SQLiteCommand(cmdstr, connection);
             if (cmdstr.Contains("@fendianid"))
             {
-                command.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
+                command.Parameters.AddWithValue("@fendianid", Class2.fendianid);
             }
             if (cmdstr.Contains("@tipo"))
             {
@@ -412,7 +412,7 @@ namespace IxneMex
                         // no row here.
                         if (m2 == "1")
                         {
-                            m2 s = new m2();
+                            IxneMex.m2 s = new IxneMex.m2();
                             s.Show();
                             s.cod.Text = cod;
                             s.item.Text = item;
@@ -501,7 +501,7 @@ namespace IxneMex
             double y = 0;
             double xd;
             int count = dataGridView1.Rows.Count;
-            for (int i = 0; i < count; i++)
+            for (int i = 0; i < count; i++) if (dataGridView1.Rows[i].Cells[3].Value != null)
             {
                 // Null cells are filled with 0 here because copyData later calls ToString and
                 // int.Parse on columns 6 and 9 (desconto, Column10).
@@ -605,7 +605,7 @@ namespace IxneMex
         {
             // Every change to a cell, an added row or a removed row recomputes all row values and
             // the total through addx.
-            addx();
+            if (e.ColumnIndex == 2 || e.ColumnIndex == 3 || e.ColumnIndex == 6 || e.ColumnIndex == 9) addx();
         }
 
         private void button3_Click(object sender, EventArgs e)
@@ -662,11 +662,11 @@ namespace IxneMex
                     // f1's grid takes its columns in a different order from this grid: cod, item,
                     // quanti, preco, desconto, precoc, subtotal, exemption code. The exemption
                     // code is 0 when there is none.
-                    f1.dataGridView1.Rows.Add(cod, iten, quanti, precoo, desconto, precoc, subtotal, 0);
+                    f1.dataGridView1.Rows.Add(cod, iten, quanti, precoo, desconto, precoc, subtotal, 0, 0);
                 }
                 else
                 {
-                    f1.dataGridView1.Rows.Add(cod, iten, quanti, precoo, desconto, precoc, subtotal, isentoMotivoCod);
+                    f1.dataGridView1.Rows.Add(cod, iten, quanti, precoo, desconto, precoc, subtotal, 1, isentoMotivoCod);
                 }
             }
         }

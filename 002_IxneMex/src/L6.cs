@@ -22,7 +22,7 @@ namespace IxneMex
 
         private string caixa;
 
-        private string dbpath3 =Directory.GetCurrentDirectory()+" \\shuju\\shuju3.db";
+        private string dbpath3 =Directory.GetCurrentDirectory()+"/shuju/shuju3.db";
 
         private L2 f1 = (L2)Application.OpenForms["L2"];
 
@@ -656,6 +656,7 @@ namespace IxneMex
         /// </summary>
         private void savepdfReciboTRIP()
         {
+            caixa = f1.operador.Text;
             int fendianid = int.Parse(f1.fendianid.Text);
             // The PDF takes a fresh number from getnum here. The number in numxx is not used on
             // this path.
@@ -1285,7 +1286,7 @@ namespace IxneMex
         {
             // A new connection is opened per line. An exception in ExecuteNonQuery leaves it open,
             // because it is not in a using block.
-            SQLiteConnection sQLiteConnection = new SQLiteConnection("DataSource =" + Directory.GetCurrentDirectory() + " \\shuju\\shuju2.db;Version=3;Synchronous = NORMAL");
+            SQLiteConnection sQLiteConnection = new SQLiteConnection("DataSource =" + Directory.GetCurrentDirectory() + "/shuju/shuju2.db;Version=3;Synchronous = NORMAL");
             sQLiteConnection.Open();
             string cmdText = "insert into recibodetail(num,cod,item,quanti,preco,shijian,fendianid,empresaid,caixa,status,yuanjia,desconto,isento,isentoCod,pihao) values (@num, @cod, @item, @quanti, @preco, @shijian, @fendianid, @empresaid, @caixa, 0, @yuanjia, @desconto, @isento, @isentoCod, @pihao)";
             SQLiteCommand sQLiteCommand = new SQLiteCommand(cmdText, sQLiteConnection);
@@ -1313,7 +1314,7 @@ namespace IxneMex
         /// </summary>
         public void Insertrecibo(string num, double pago, string shijian, string kehuname, string nif, string id, int fendianid, long empresaid, string caixa, int modooff ,string payway)
         {
-            using (SQLiteConnection sQLiteConnection = new SQLiteConnection("DataSource =" + Directory.GetCurrentDirectory() + " \\shuju\\shuju1.db;Version=3;Synchronous = NORMAL"))
+            using (SQLiteConnection sQLiteConnection = new SQLiteConnection("DataSource =" + Directory.GetCurrentDirectory() + "/shuju/shuju1.db;Version=3;Synchronous = NORMAL"))
             {
                 sQLiteConnection.Open();
                 string cmdText = "insert into Recibo(num,pago,shijian,status,fendianid,empresaid,kehuid,entrega,caixa,modooff,kehu,kehunif,payway) values (@num, @pago, @shijian, 0, @fendianid, @empresaid, @kehuid, @entrega, @caixa, @modooff, @kehu, @kehunif, @payway)";
@@ -1351,7 +1352,7 @@ namespace IxneMex
             string value = DateTime.Now.ToString("yyyy");
             string value2 = DateTime.Now.ToString("MM");
             string value3 = DateTime.Now.ToString("dd");
-            sQLiteConnection = new SQLiteConnection("DataSource =" + Directory.GetCurrentDirectory() + " \\shuju\\shuju1.db;Version=3;");
+            sQLiteConnection = new SQLiteConnection("DataSource =" + Directory.GetCurrentDirectory() + "/shuju/shuju1.db;Version=3;");
             sQLiteConnection.Open();
             // strftime over shijian only matches because every insert in this form writes shijian
             // as "yyyy-MM-dd HH:mm:ss". A different stored format would reset n to 1 each day.
@@ -2001,14 +2002,14 @@ namespace IxneMex
         {
             double num = double.Parse(Class4.Lojaiva) / 100.0;
             double num2 = 0.0;
-            string[] array = numxx.Split(new char[]
+            string[] array = this.numxx.Split(new char[]
             {
             '-'
             });
             // numxx is overwritten with the short "date-counter" form. It stays that way after
             // printing, so any later reader of numxx sees the short form. array[0] is kept for the
             // "From PC" line.
-            numxx=array[2] + "-" + array[3];
+            string numxx=array[2] + "-" + array[3];
             Pen pen = new Pen(Color.Black);
             Font font = new Font("arial", 11f, FontStyle.Regular);
             Font font2 = new Font("arial", 9f, FontStyle.Regular);
@@ -2290,11 +2291,11 @@ namespace IxneMex
         {
             double num = double.Parse(Class4.Lojaiva) / 100.0;
             double num2 = 0.0;
-            string[] array = numxx.Split(new char[]
+            string[] array = this.numxx.Split(new char[]
             {
             '-'
             });
-            numxx = array[2] + "-" + array[3];
+            string numxx = array[2] + "-" + array[3];
             Pen pen = new Pen(Color.Black);
             Font font = new Font("arial", 11f, FontStyle.Regular);
             Font font2 = new Font("arial", 9f, FontStyle.Regular);
@@ -2539,6 +2540,7 @@ namespace IxneMex
                 checkBox9.Checked = false;
                 checkBox3.Checked = false;
                 checkBox5.Checked = false;
+                checkBox6.Checked = false;
                 entrega.Text = total.Text;
                 payway.Text = "TRANSFERÊNCIA";
             }

@@ -612,7 +612,7 @@ namespace IxneMex
             {
                 // Enter in the search box runs the previous-page handler, not a fresh search from
                 // page 1, so results open on a page derived from the current page number.
-                button17_Click(sender, e);
+                button3_Click(sender, e);
             }
         }
 

@@ -2,7 +2,7 @@ namespace IxneMex
 {
     using System;
 
-    public class Form17 : System.Windows.Forms.Form
+    public partial class Form17 : System.Windows.Forms.Form
     {
         private void savepdfTeuDiferenteNif()
         {

@@ -17,7 +17,7 @@ namespace IxneMex
     /// </summary>
     class produtoTongbu
     {
-        private String dbpath = (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db");
+        private String dbpath = (Directory.GetCurrentDirectory() + "/shuju/shuju.db");
         private Class4 c4 = new Class4();
         public void AddandUpdatePro()
 
@@ -124,7 +124,7 @@ ProdutoTongbudeletePC(cnn1);
         {
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
+            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
 
             // Here the id is a long from long.Parse, so the concatenation only ever holds digits.
             string sql = "Delete From Produto where id='" + id.ToString() + "'  ";
@@ -136,7 +136,7 @@ ProdutoTongbudeletePC(cnn1);
         private void fillTableP(String cod, string item, string peso, string preco, string tipo, string isento, string isdesconto, string desconto, string isvendegrosso, string quantigrosso, string precogrosso, string m2, string id, int isprecoFix, string empresaid)
 
         {
-            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
+            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
             string sql = "insert into Produto(cod,item,peso,preco,tipo,isento,isdesconto,desconto,isvendegrosso,quantigrosso,precogrosso,m2,id,isprecoFix,empresaid) " +
                 "values (@cod, @item ,@peso,@preco ,@tipo,@isento,@isdesconto,@desconto,@isvendegrosso,@quantigrosso,@precogrosso,@m2,@id," + isprecoFix.ToString() + ",@empresaid)";
             SQLiteCommand cmd = new SQLiteCommand(sql, _connection);
@@ -190,7 +190,7 @@ ProdutoTongbudeletePC(cnn1);
         private void UpdateProdutoLocal(string cod, string item, string peso, string preco, string tipo, string isento, string isdesconto, string desconto, string isvendegrosso, string quantigrosso, string precogrosso, string m2, string id, int isprecoFix, string empresaid)
 
         {
-            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
+            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
             string sql = "Update Produto set cod=@cod, item=@item,peso=@peso,preco=@preco,tipo=@tipo,isento=@isento,isdesconto=@isdesconto,desconto=@desconto,isvendegrosso=@isvendegrosso,quantigrosso=@quantigrosso,precogrosso=@precogrosso,m2=@m2 ,isprecoFix=" + isprecoFix.ToString() + ",empresaid=@empresaid where id=@id ";
             SQLiteCommand cmd = new SQLiteCommand(sql, _connection);
             cmd.Parameters.AddWithValue("@cod", cod);
@@ -269,7 +269,7 @@ ProdutoTongbudeletePC(cnn1);
                                 // This is the only branch that rounds the running total to a whole
                                 // number on every line. With 2 lines of 1.4, the total is 1 and
                                 // then 2, not 2.8.
-                                val = Math.Round(val + quant * preco * (100 - grossodesconto) / 100);
+                                val += quant * preco * (100 - grossodesconto) / 100;
                                 valiva += quant * preco;
 
                                 pricesum = pricesum + quant;

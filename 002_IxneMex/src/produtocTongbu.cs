@@ -35,7 +35,7 @@ namespace IxneMex
                 // Only rows whose code matches a produtoC row of this company and this PC's MAC
                 // address are returned, so a status 2 row whose product is already gone on the
                 // server is not seen here. FindTongbuDeleteProdutoC handles those afterwards.
-                using (SqlCommand cmd1 = new SqlCommand("SELECT codProc,produtoC.preco,fendianidx,status,caixatongbu.id FROM  [caixaTongbu] INNER JOIN  [produtoC] on produtoC.cod=caixaTongbu.codProc and not codproc is null and type='proC' and produtoc.empresaid=@empresaid and pc = @pc ", cnn1))
+                using (SqlCommand cmd1 = new SqlCommand("SELECT codProc,produtoC.preco,fendianidx,status,caixatongbu.id FROM  [caixaTongbu] INNER JOIN  [produtoC] on produtoC.cod=caixaTongbu.codProc and produtoC.fendianid=caixaTongbu.fendianidx and not codproc is null and type='proC' and produtoc.empresaid=@empresaid and pc = @pc ", cnn1))
 
                 {
                     cmd1.Parameters.AddWithValue("@empresaid", empresaid ?? "");
@@ -110,7 +110,7 @@ namespace IxneMex
             GC.WaitForPendingFinalizers();
             // The path keeps the space before the backslash, and the same string is built in every
             // method here, so any change must be made in all of them.
-            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
+            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
             // An update that matches no row leaves the local table unchanged with no error, and
             // the change row is still deleted by the caller.
             string sql = "Update ProdutoC set preco=@preco where cod=@cod and fendianid=@fendianid ";
@@ -131,7 +131,7 @@ namespace IxneMex
         {
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
+            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
             string sql = "Delete From ProdutoC where cod=@cod and fendianid=@fendianid ";
 
             SQLiteCommand cmd = new SQLiteCommand(sql, _connection);
@@ -163,7 +163,7 @@ namespace IxneMex
         }
         private void fillTableP(String cod, string preco, string fendianid)
         {
-            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + " \\shuju\\shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
+            SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
             // Inserts without checking for an existing row, so a repeated status 1 change can
             // create a duplicate price for the same code and store.
             string sql = "insert into ProdutoC(cod,preco,fendianid) values (@cod, @preco,@fendianid  )";

@@ -337,7 +337,7 @@ namespace IxneMex
             this.Text = "find " + xp.ToString() + " pro";
             // Only the command is disposed here. The connection belongs to the caller.
             cmdf.Dispose();
-            return (x / 50);
+            return ((x - 1) / 50);
 
         }
 
@@ -347,6 +347,7 @@ namespace IxneMex
         /// </summary>
         public void showdata(string itemc, Boolean codFindlast4,int y)
         {
+            using (SqlConnection c = new SqlConnection(Class2.connetionString)) { c.Open(); showdata(itemc, codFindlast4, y, c); return; }
             dataGridView1.Rows.Clear();
             // Reset before reading so that x ends up equal to the number of rows on this page.
             x = 0;

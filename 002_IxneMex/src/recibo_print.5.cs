@@ -59,13 +59,13 @@ namespace IxneMex
         private string formateGuanjianNum()
         {
             string returnStr = "";
-            if (Class2.shujuku == "GARRIVIK1")
+            if (Class2.shujuku == "PFS1")
             {
                 returnStr = Class2.fendianid + "-" + DateTime.Now.ToString("yyyyMMdd-") + numInsert;
             }
             else
             {
-                returnStr = "2-A-" + Class2.fendianid + "-" + DateTime.Now.ToString("yyyyMMdd-") + numInsert;
+                returnStr = (Class2.shujuku == "PFS" ? "3-2-A-" : "2-A-") + Class2.fendianid + "-" + DateTime.Now.ToString("yyyyMMdd-") + numInsert;
             }
             // A numInsert of zero means no gap number, so the shared value is cleared instead of
             // set. The string is still returned.
@@ -118,7 +118,7 @@ namespace IxneMex
             // are printed, so "A-B-C-D" prints as "B-C". Fewer parts throw
             // IndexOutOfRangeException.
             string[] GuanglianRelease = num.Split('-');
-            string usefulRelease = GuanglianRelease[1] + "-" + GuanglianRelease[2];
+            string usefulRelease = GuanglianRelease[GuanglianRelease.Length - 2] + "-" + GuanglianRelease[GuanglianRelease.Length - 1];
             e.Graphics.DrawString("Fatura/Recibo  Nº" + usefulRelease, fontSmall, Brushes.Black, 0, 10);
 
 
@@ -238,7 +238,7 @@ namespace IxneMex
             // therefore count toward the incidence.
             double teiliua = double.Parse(f1.total.Text) - sumiva;
             e.Graphics.DrawString("Total : " + Math.Round(double.Parse(f1.total.Text), 0).ToString() + "cve", fontBig, Brushes.Black, 0, lineaddY + 15);
-            e.Graphics.DrawString("Entrega:" + entrega.Text + "cve (" + 9990000.ToString() + ")", fontSmall, Brushes.Black, 0, lineaddY + 30);
+            e.Graphics.DrawString("Entrega:" + entrega.Text + "cve (" + payway.Text + ")", fontSmall, Brushes.Black, 0, lineaddY + 30);
             e.Graphics.DrawString("Troco:" + troco.Text + "cve", fontMedium, Brushes.Black, 0, lineaddY + 45);
             e.Graphics.DrawString("       Resumo do IVA", fontMedium, Brushes.Black, 0, lineaddY + 65);
             e.Graphics.DrawString("Taxa  |  Incidencia  |  Valor IVA", fontMedium, Brushes.Black, 0, lineaddY + 80);

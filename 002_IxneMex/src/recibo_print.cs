@@ -190,7 +190,7 @@ namespace IxneMex
                     }
                     else
                     {
-                        checktalaooffline.Checked = false; findChongfu = true;
+                        checktalaooffline.Checked = false; findChongfu = true; numEtalao = iudtalao = "";
                     }
                     // With newNumE on, the current factorTalao is saved whether or not the insert
                     // succeeded.

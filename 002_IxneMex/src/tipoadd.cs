@@ -528,7 +528,7 @@ namespace IxneMex
             string cmdText = "Update tipo set tipo=@tipo,fuzhuang=@fuzhuang,isweb=@isweb,iswithprice=@iswithprice,price=@price where id=@id  ";
             SqlCommand sqlCommand = new SqlCommand(cmdText, sqlConnection);
             sqlCommand.Parameters.AddWithValue("@id", id);
-            sqlCommand.Parameters.AddWithValue("@tipo", this.textBox1.Text);
+            sqlCommand.Parameters.AddWithValue("@tipo", this.textBox1.Text.Trim());
             int value;
 
             if (this.checkBox3.Checked)

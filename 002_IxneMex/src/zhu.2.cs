@@ -119,7 +119,7 @@ namespace IxneMex
                 int cont = dataGridView1.Rows.Count;
                 // Stops at Count - 1 because the last grid row is taken to be the empty new-row
                 // placeholder. If AllowUserToAddRows is off, the real last item is never checked.
-                for (int i = 0; i < cont - 1; i++)
+                for (int i = 0; i < cont; i++)
                 {
 
                     string cod = dataGridView1.Rows[i].Cells[0].Value.ToString();

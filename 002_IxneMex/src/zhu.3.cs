@@ -362,8 +362,8 @@ namespace IxneMex
                 checkjifen.Checked = false;
                 // Each assignment may fire its CheckedChanged handler, which recalculates the
                 // cart.
-                checkBox1.Checked = false;
                 checkVIPpro.Checked = false;
+                checkBox1.Checked = false;
             }
             else
             {
@@ -553,7 +553,7 @@ namespace IxneMex
             {
                 checkBox1.Checked = false;
             }
-            else
+            else if (!checkjifen.Checked)
             {
                 checkBox1.Checked = true;
             }

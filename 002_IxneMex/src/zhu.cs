@@ -1024,7 +1024,7 @@ namespace IxneMex
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {
                         // Products without a code have no stock record and are never checked.
-                        if (dataGridView1.Rows[i].Cells["cod"].Value.ToString().Contains("semcod"))
+                        if (dataGridView1.Rows[i].Cells["cod"].Value.ToString().Contains("semcod") || dataGridView1.Rows[i].Cells["cod"].Value.ToString().Contains("projeto"))
                         {
                             continue;
 
@@ -1033,7 +1033,7 @@ namespace IxneMex
                         double quanti = double.Parse(dataGridView1.Rows[i].Cells["quanti"].Value.ToString());
                         // Stock must be strictly greater than the quantity. For example, stock 5
                         // with quantity 5 is flagged as short.
-                        if (class3.estoqueBeforeFendian(codnum, cnn) > quanti)
+                        if (class3.estoqueBeforeFendian(codnum, cnn) >= quanti)
                         {
                             dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
                         }

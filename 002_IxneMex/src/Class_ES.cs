@@ -1,0 +1,10 @@
+// zhu.4.cs names these namespaces in using lines and uses nothing from them.
+namespace IxneMex.Class_ES
+{
+    internal static class ClassES { }
+}
+
+namespace IxneMex.Class_ES.Tools
+{
+    internal static class Tools { }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxneMex.Tests
+{
+    /// <summary>
+    /// The shop of the tests: company 1 (licence end in DiasLicenca days), shop 2 "Loja Praia",
+    /// cashier "ana" (Gerente, password 1234) and "rui" (Caixa), logged in through the login window
+    /// Form1 as the program starts.
+    /// </summary>
+    public static class Loja
+    {
+        public static void Prepara(int diasLicenca = 30)
+        {
+            Fecha();
+            TestDb.Connect();
+            Class2.empresaidx = "1";
+            Class2.shujuku = "PFS";
+            File.WriteAllText(Path.Combine(TestEnv.Dir, "path.txt"), "127.0.0.1\n" + TestDb.Port + "\nsa\nsa\n");
+            TestDb.Exec("DELETE FROM caixa");
+            TestDb.Exec("DELETE FROM fendian");
+            TestDb.Exec("DELETE FROM empresa");
+            TestDb.Exec("INSERT INTO caixa(name,fendianid,mima,zhiwei,empresaid) VALUES ('ana',2,'1234','Gerente',1)");
+            TestDb.Exec("INSERT INTO caixa(name,fendianid,mima,zhiwei,empresaid) VALUES ('rui',2,'9999','Caixa',1)");
+            TestDb.Exec("INSERT INTO fendian(fendian,fendianid,empresaid) VALUES ('Loja Praia',2,1)");
+            TestDb.Exec("INSERT INTO empresa(empresaid,empresa,daoqi) VALUES (1,'Mercado Sol',@d)", "@d", DateTime.Today.AddDays(diasLicenca).ToString("yyyy-MM-dd"));
+        }
+
+        public static Form1 Login(string user, string senha)
+        {
+            Form1 f = Application.OpenForms["Form1"] as Form1 ?? new Form1();
+            if (!f.Visible) f.Show();
+            f.textBox1.Text = user;
+            f.textBox2.Text = senha;
+            Call(f, "button1_Click", null, EventArgs.Empty);
+            return f;
+        }
+
+        /// <summary>Logs "ana" in and returns the sale window, hidden, with an empty sale.</summary>
+        public static zhu Abre()
+        {
+            Prepara();
+            Login("ana", "1234");
+            zhu z = (zhu)Application.OpenForms["zhu"];
+            z.Hide();
+            return z;
+        }
+
+        /// <summary>Closes every open sale window as the program does (the login is shown again; a question about unsent documents is answered No).</summary>
+        public static void Fecha()
+        {
+            for (int i = 0; i < 3 && Application.OpenForms["zhu"] is zhu z; i++)
+            {
+                if (Application.OpenForms["Form1"] == null) new Form1().Show();
+                Boxes(() => z.Close(), DialogResult.No);
+            }
+        }
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Runs a call that shows one message box and answers it with the given button.</summary>
+        public static void Answer(DialogResult answer, Action action)
+        {
+            Assert.Equal(1, Boxes(action, answer));
+        }
+
+        /// <summary>Runs a call, answering every message box it shows (the given button, else the first); returns how many.</summary>
+        public static int Boxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            int shown = 0;
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                var boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList();
+                if (Form.ActiveForm != null && Form.ActiveForm.GetType().Name.Contains("MessageBox") && !boxes.Contains(Form.ActiveForm)) boxes.Add(Form.ActiveForm);
+                foreach (Form box in boxes)
+                {
+                    var buttons = box.Controls.OfType<Button>().ToList();
+                    Button b = buttons.FirstOrDefault(x => x.DialogResult == answer || x.Text.Replace("&", "") == answer.ToString()) ?? buttons.FirstOrDefault();
+                    if (b == null) continue;
+                    shown++;
+                    b.PerformClick();
+                }
+            };
+            t.Start();
+            try { action(); } finally { t.Stop(); t.Dispose(); }
+            return shown;
+        }
+    }
+
+    public class StartTests : IDisposable
+    {
+        public StartTests() { TestEnv.Enter(); }
+
+        public void Dispose() { Loja.Fecha(); }
+
+        [Fact]
+        public void Login_opens_the_sale_window_with_the_shop_and_operator_set()
+        {
+            Loja.Prepara(12);
+            Form1 login = Loja.Login("ana", "1234");
+
+            zhu z = (zhu)Application.OpenForms["zhu"];
+            Assert.NotNull(z);
+            Assert.False(login.Visible);
+            Assert.Equal("ana", z.operador.Text);
+            Assert.Equal("Gerente", z.zhiwei.Text);
+            Assert.Equal("1", z.empresaid.Text);
+            Assert.Equal("Mercado Sol", z.empresa.Text);
+            Assert.Equal("2", z.fendianid.Text);
+            Assert.Equal("Loja Praia", z.fendian.Text);
+            Assert.Equal("0", z.id.Text);
+            Assert.Equal("2", Class2.fendianid);
+            Assert.Equal(12, Class2.daypass);
+            Assert.Contains("127.0.0.1," + TestDb.Port + "; Initial Catalog=PFS;", Class2.connetionString);
+            Assert.Contains("127.0.0.1," + TestDb.Port + "; Initial Catalog=PFSP;User ID=sa", Class2.connetionStringPFSP);
+            Assert.True(Class2.dazhequanxian);
+
+            // Closing the sale window shows the login again with the password cleared.
+            z.Close();
+            Assert.True(login.Visible);
+            Assert.Equal("", login.textBox2.Text);
+        }
+
+        [Fact]
+        public void Login_refuses_a_wrong_password_and_a_cashier_gets_no_discount_right()
+        {
+            Loja.Prepara();
+            Form1 login = Loja.Login("ana", "12345");
+            Assert.Null(Application.OpenForms["zhu"]);
+            Assert.NotEqual("", login.label3.Text);
+            Assert.Equal("", login.textBox2.Text);
+
+            Loja.Login("rui", "9999");
+            zhu z = (zhu)Application.OpenForms["zhu"];
+            Assert.Equal("Caixa", z.zhiwei.Text);
+            Assert.False(Class2.dazhequanxian);
+            Assert.False(Class2.proaddQuanxian);
+            Class2.dazhequanxian = Class2.proaddQuanxian = true;
+        }
+
+        [Fact]
+        public void Expired_licence_blocks_from_seven_days_and_warns_before()
+        {
+            zhu z = Loja.Abre();
+
+            Class2.daypass = 0;
+            Assert.False(z.chaoqiTishi());
+
+            bool blocked = false;
+            Class2.daypass = -7;
+            Loja.Answer(DialogResult.No, () => blocked = z.chaoqiTishi());
+            Assert.True(blocked);
+
+            Class2.daypass = -1;
+            Loja.Answer(DialogResult.No, () => blocked = z.chaoqiTishi());
+            Assert.False(blocked);
+
+            // A guarded action (product maintenance) stays closed when blocked.
+            Class2.daypass = -30;
+            Loja.Answer(DialogResult.No, () => Loja.Call(z, "button4_Click", null, EventArgs.Empty));
+            Assert.Null(Application.OpenForms["produto"]);
+            Class2.daypass = 30;
+        }
+    }
+}
