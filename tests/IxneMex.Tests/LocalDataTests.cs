@@ -96,7 +96,7 @@ namespace IxneMex.Tests
             Assert.Equal("", SQLiteHelper.GetLocalVersion());
         }
 
-        [Fact(Skip = "Mono's DataGridView.Rows.Add(values) raises RowsAdded before the cells are filled, so L4.addx reads empty cells (NullReference)")]
+        [Fact]
         public void L4_scan_adds_a_linked_barcode_with_its_quantity_and_merges_the_next_scan()
         {
             SQLiteHelper.UpdateSyncResult(Catalogo());
