@@ -60,7 +60,15 @@ namespace IxneMex.Tests
             Assert.Equal("1150", r.totalx);
             r.deleteEmissao("2026", "03");
             Assert.False(new ClassRecessao().findnum("IUD-A"));
-            Assert.True(new ClassRecessao().findnum("IUD-B"));
+            var f = new EmissaoWithNif();
+            f.Show();
+            f.txtIUD.Text = " IUD-B ";
+            f.button1.PerformClick();
+            Assert.Contains("Total: 20", f.label1.Text);
+            f.txtIUD.Text = "IUD-A";
+            f.button1.PerformClick();
+            Assert.Equal("Nao encontrado", f.label1.Text);
+            f.Close();
         }
     }
 }
