@@ -1,25 +1,50 @@
 #!/usr/bin/env bash
-# Starts the program here: builds it, starts the SQL Server stand-in with the schema, prepares the working
-# folder (path.txt points at 127.0.0.1 and the stand-in's port), then runs IxneMex under Mono on the display.
+# Starts the program here: builds it, starts the stand-ins (SQL Server, product cloud, e-fatura) on this machine,
+# prepares the working folder (path.txt -> 127.0.0.1 and the stand-in's port, settings -> the local product cloud),
+# then runs IxneMex under Mono on $DISPLAY (or a virtual one). Run as root: it adds /etc/hosts entries.
 set -e
 cd "$(dirname "$0")/.."
 root=$PWD
 work=${IXNEMEX_HOME:-$root/run}
 port=${IXNEMEX_SQL_PORT:-14330}
-dotnet build -c Release 002_IxneMex/IxneMex.csproj -v q -nologo >/dev/null
-dotnet build -c Release stubs/SqlServer/SqlServer.csproj -v q -nologo >/dev/null
-mkdir -p "$work/shuju" "$work/sqldata" "$work/C:/Windows/Fonts"
+cloud=${IXNEMEX_CLOUD_PORT:-5080}
+for p in 002_IxneMex/IxneMex.csproj stubs/SqlServer/SqlServer.csproj stubs/ProductCloud/ProductCloud.csproj stubs/Efatura/Efatura.csproj; do
+  dotnet build -c Release "$p" -v q -nologo >/dev/null
+done
+mkdir -p "$work/shuju" "$work/sqldata" "$work/C:/Windows/Fonts" "$work/certs"
 [ -f "$work/path.txt" ] || printf '127.0.0.1\n%s\nsa\nsa\n' "$port" > "$work/path.txt"
 [ -f "$work/empresaid.txt" ] || echo 1 > "$work/empresaid.txt"
 [ -f "$work/pc.txt" ] || hostname > "$work/pc.txt"
 [ -f "$work/version.txt" ] || echo 1.0 > "$work/version.txt"
-for f in /usr/share/fonts/opentype/ipafont-gothic/ipag.ttf /usr/share/fonts/truetype/fonts-japanese-gothic.ttf; do
-  if [ -f "$f" ]; then ln -sf "$f" "$work/C:/Windows/Fonts/simfang.ttf"; ln -sf "$f" "$work/C:/Windows/Fonts/SimSun.TTF"; break; fi
-done
-mono stubs/SqlServer/bin/Release/net48/SqlServerStandIn.exe --port "$port" --data "$work/sqldata" --login sa:sa &
-sql=$!
-trap 'kill $sql 2>/dev/null' EXIT
+# The PDFs load C:/Windows/Fonts/simfang.ttf and SimSun.TTF (relative paths on Linux): a font with Latin and CJK.
+font=/usr/share/fonts/opentype/ipafont-gothic/ipag.ttf
+[ -f "$font" ] && ln -sf "$font" "$work/C:/Windows/Fonts/simfang.ttf" && ln -sf "$font" "$work/C:/Windows/Fonts/SimSun.TTF"
+python3 - "$work/shuju/shuju3.db" "http://127.0.0.1:$cloud" <<'PY'
+import sqlite3, sys
+c = sqlite3.connect(sys.argv[1])
+c.execute("create table if not exists printerpath(name TEXT, path TEXT, x INTEGER)")
+c.execute("delete from printerpath where name='apiUrl'")
+c.execute("insert into printerpath values('apiUrl', ?, 0)", (sys.argv[2],))
+c.commit()
+PY
+# e-fatura: the code posts to https://services.efatura.cv; a test CA that Mono trusts signs the stand-in's certificate.
+c=$work/certs
+if [ ! -f "$c/efatura.pfx" ]; then
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=IxneMex-Local-CA -keyout "$c/ca.key" -out "$c/ca.pem" 2>/dev/null
+  openssl req -newkey rsa:2048 -nodes -subj /CN=services.efatura.cv -keyout "$c/e.key" -out "$c/e.csr" 2>/dev/null
+  openssl x509 -req -in "$c/e.csr" -CA "$c/ca.pem" -CAkey "$c/ca.key" -CAcreateserial -days 3650 \
+    -extfile <(printf 'subjectAltName=DNS:services.efatura.cv\n') -out "$c/e.pem" 2>/dev/null
+  openssl pkcs12 -export -legacy -in "$c/e.pem" -inkey "$c/e.key" -out "$c/efatura.pfx" -passout pass:efatura
+  cert-sync --user "$c/ca.pem" >/dev/null
+fi
+grep -q services.efatura.cv /etc/hosts || echo "127.0.0.1 services.efatura.cv" >> /etc/hosts
+pids=""
+trap 'kill $pids 2>/dev/null' EXIT
+mono stubs/SqlServer/bin/Release/net48/SqlServerStandIn.exe --port "$port" --data "$work/sqldata" --login sa:sa & pids="$pids $!"
 sleep 1
+mono stubs/ProductCloud/bin/Release/net48/ProductCloudStandIn.exe --port "$cloud" \
+  --sql "Data Source=127.0.0.1,$port;Initial Catalog=PFS;User ID=sa;Password=sa" & pids="$pids $!"
+mono stubs/Efatura/bin/Release/net48/EfaturaStandIn.exe --port 443 --pfx "$c/efatura.pfx" --password efatura & pids="$pids $!"
 cd "$work"
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then mono "$root/002_IxneMex/bin/Release/net48/IxneMex.exe"; else xvfb-run -a mono "$root/002_IxneMex/bin/Release/net48/IxneMex.exe"; fi
