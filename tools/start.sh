@@ -8,7 +8,8 @@ root=$PWD
 work=${IXNEMEX_HOME:-$root/run}
 port=${IXNEMEX_SQL_PORT:-14330}
 cloud=${IXNEMEX_CLOUD_PORT:-5080}
-for p in 002_IxneMex/IxneMex.csproj stubs/SqlServer/SqlServer.csproj stubs/ProductCloud/ProductCloud.csproj stubs/Efatura/Efatura.csproj; do
+for p in 002_IxneMex/IxneMex.csproj stubs/SqlServer/SqlServer.csproj stubs/ProductCloud/ProductCloud.csproj stubs/Efatura/Efatura.csproj \
+    stubs/Smtp/Smtp.csproj stubs/AccountantPortal/AccountantPortal.csproj; do
   dotnet build -c Release "$p" -v q -nologo >/dev/null
 done
 mkdir -p "$work/shuju" "$work/sqldata" "$work/C:/Windows/Fonts" "$work/certs"
@@ -37,7 +38,16 @@ if [ ! -f "$c/efatura.pfx" ]; then
   openssl pkcs12 -export -legacy -in "$c/e.pem" -inkey "$c/e.key" -out "$c/efatura.pfx" -passout pass:efatura
   cert-sync --user "$c/ca.pem" >/dev/null
 fi
+# The accountant portal (https://www.contabil-portal.example) answers on 127.0.0.2:443 with a certificate of the same CA.
+if [ ! -f "$c/portal.pfx" ]; then
+  openssl req -newkey rsa:2048 -nodes -subj /CN=www.contabil-portal.example -keyout "$c/p.key" -out "$c/p.csr" 2>/dev/null
+  openssl x509 -req -in "$c/p.csr" -CA "$c/ca.pem" -CAkey "$c/ca.key" -CAcreateserial -days 3650 \
+    -extfile <(printf 'subjectAltName=DNS:www.contabil-portal.example\n') -out "$c/p.pem" 2>/dev/null
+  openssl pkcs12 -export -legacy -in "$c/p.pem" -inkey "$c/p.key" -out "$c/portal.pfx" -passout pass:portal
+fi
+[ -f "$work/portal.json" ] || echo '{"accountants":[],"links":[]}' > "$work/portal.json"
 grep -q services.efatura.cv /etc/hosts || echo "127.0.0.1 services.efatura.cv" >> /etc/hosts
+grep -q www.contabil-portal.example /etc/hosts || echo "127.0.0.2 www.contabil-portal.example" >> /etc/hosts
 pids=""
 trap 'kill $pids 2>/dev/null' EXIT
 mono stubs/SqlServer/bin/Release/net48/SqlServerStandIn.exe --port "$port" --data "$work/sqldata" --login sa:sa & pids="$pids $!"
@@ -45,6 +55,8 @@ sleep 1
 mono stubs/ProductCloud/bin/Release/net48/ProductCloudStandIn.exe --port "$cloud" \
   --sql "Data Source=127.0.0.1,$port;Initial Catalog=PFS;User ID=sa;Password=sa" & pids="$pids $!"
 mono stubs/Efatura/bin/Release/net48/EfaturaStandIn.exe --port 443 --pfx "$c/efatura.pfx" --password efatura & pids="$pids $!"
+mono stubs/AccountantPortal/bin/Release/net48/AccountantPortalStandIn.exe --data "$work/portal.json" --pfx "$c/portal.pfx" --password portal & pids="$pids $!"
+mono stubs/Smtp/bin/Release/net48/SmtpStandIn.exe --folder "$work/mail" --port 25 & pids="$pids $!"
 cd "$work"
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then mono "$root/002_IxneMex/bin/Release/net48/IxneMex.exe"; else xvfb-run -a mono "$root/002_IxneMex/bin/Release/net48/IxneMex.exe"; fi

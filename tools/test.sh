@@ -4,8 +4,9 @@
 cd "$(dirname "$0")/.."
 dotnet build -c Release 001_ClassLibrary1c/ClassLibrary1c.csproj -v q -nologo || exit 1
 dotnet build -c Release tests/IxneMex.Tests/IxneMex.Tests.csproj -v q -nologo || exit 1
-# The e-fatura stand-in answers for the host name the code posts to.
+# The e-fatura and accountant portal stand-ins answer for the host names the code calls.
 grep -q services.efatura.cv /etc/hosts 2>/dev/null || echo "127.0.0.1 services.efatura.cv" >> /etc/hosts
+grep -q www.contabil-portal.example /etc/hosts 2>/dev/null || echo "127.0.0.2 www.contabil-portal.example" >> /etc/hosts
 out=tests/IxneMex.Tests/bin/Release/net48
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all

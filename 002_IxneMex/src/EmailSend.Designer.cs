@@ -11,6 +11,7 @@ namespace IxneMex
             this.textBox2 = new System.Windows.Forms.TextBox();
             this.txtSubject = new System.Windows.Forms.TextBox();
             this.txtBody = new System.Windows.Forms.TextBox();
+            this.button1 = new System.Windows.Forms.Button();
             this.SuspendLayout();
             this.label1.Location = new System.Drawing.Point(10, 13);
             this.label1.Size = new System.Drawing.Size(70, 20);
@@ -35,7 +36,12 @@ namespace IxneMex
             this.txtBody.Name = "txtBody";
             this.txtBody.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtBody.Size = new System.Drawing.Size(495, 220);
-            this.ClientSize = new System.Drawing.Size(520, 330);
+            this.button1.Location = new System.Drawing.Point(405, 328);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(100, 28);
+            this.button1.Text = "Enviar";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.ClientSize = new System.Drawing.Size(520, 365);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label3);
@@ -43,6 +49,7 @@ namespace IxneMex
             this.Controls.Add(this.textBox2);
             this.Controls.Add(this.txtSubject);
             this.Controls.Add(this.txtBody);
+            this.Controls.Add(this.button1);
             this.Name = "EmailSend";
             this.Text = "Email";
             this.ResumeLayout(false);
@@ -56,5 +63,6 @@ namespace IxneMex
         public System.Windows.Forms.TextBox textBox2;
         public System.Windows.Forms.TextBox txtSubject;
         public System.Windows.Forms.TextBox txtBody;
+        private System.Windows.Forms.Button button1;
     }
 }

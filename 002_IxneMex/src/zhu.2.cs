@@ -1331,7 +1331,7 @@ namespace IxneMex
       
         private void 使用本地数据收银ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            L2 f = (L2)Application.OpenForms["L2"] ?? new L2(); f.Show(); f.BringToFront();
         }
 
         private void 库存和销量ToolStripMenuItem_Click(object sender, EventArgs e)

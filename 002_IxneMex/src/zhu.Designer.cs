@@ -168,6 +168,7 @@ namespace IxneMex
             this.vipClienteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnblackFriday = new System.Windows.Forms.Button();
             this.forceSyncToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.使用本地数据收银ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.button5 = new System.Windows.Forms.Button();
             //
@@ -177,7 +178,7 @@ namespace IxneMex
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip1_ItemClicked_1);
             this.产品管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.产品增加修改与删除ToolStripMenuItem, this.客户数据管理ToolStripMenuItem, this.收银员数据管理ToolStripMenuItem, this.库存增加EstoqueAumentaToolStripMenuItem, this.最低库存警报与修改ToolStripMenuItem, this.分店ToolStripMenuItem, this.armazeControlToolStripMenuItem, this.expiraProToolStripMenuItem, this.vipClienteToolStripMenuItem, this.员工管理ToolStripMenuItem });
-            this.账号管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.收银员密码修改ModificaCodigoDeCaixaToolStripMenuItem, this.修改经理密码ToolStripMenuItem, this.retorna退回ToolStripMenuItem, this.develista欠账表ToolStripMenuItem, this.rePRINT重新打印小票ToolStripMenuItem, this.更新本地数据ToolStripMenuItem, this.setup设置ToolStripMenuItem, this.fACTURAToolStripMenuItem, this.message技术服务ToolStripMenuItem, this.房间管理RoomControlToolStripMenuItem, this.compartilhaToolStripMenuItem, this.pointPayToolStripMenuItem, this.restauranteModoToolStripMenuItem, this.gerenteToolStripMenuItem, this.registerEfaturaToolStripMenuItem, this.autorizaEfaturaToolStripMenuItem, this.talaoEnviaToolStripMenuItem, this.uploadTudoOfflineToolStripMenuItem, this.comprarToolStripMenuItem, this.apiOutsideToolStripMenuItem, this.dataOutsideToolStripMenuItem, this.forceSyncToolStripMenuItem });
+            this.账号管理ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.收银员密码修改ModificaCodigoDeCaixaToolStripMenuItem, this.修改经理密码ToolStripMenuItem, this.retorna退回ToolStripMenuItem, this.develista欠账表ToolStripMenuItem, this.rePRINT重新打印小票ToolStripMenuItem, this.更新本地数据ToolStripMenuItem, this.setup设置ToolStripMenuItem, this.fACTURAToolStripMenuItem, this.message技术服务ToolStripMenuItem, this.房间管理RoomControlToolStripMenuItem, this.compartilhaToolStripMenuItem, this.pointPayToolStripMenuItem, this.restauranteModoToolStripMenuItem, this.gerenteToolStripMenuItem, this.registerEfaturaToolStripMenuItem, this.autorizaEfaturaToolStripMenuItem, this.talaoEnviaToolStripMenuItem, this.uploadTudoOfflineToolStripMenuItem, this.comprarToolStripMenuItem, this.apiOutsideToolStripMenuItem, this.dataOutsideToolStripMenuItem, this.forceSyncToolStripMenuItem, this.使用本地数据收银ToolStripMenuItem });
             this.统计ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.销售额统计ToolStripMenuItem, this.contaMes月收入ToolStripMenuItem, this.reToolStripMenuItem, this.库存和销量ToolStripMenuItem, this.客户消费统计ToolStripMenuItem, this.volorLojaToolStripMenuItem, this.contaCaixaToolStripMenuItem, this.history历史记录ToolStripMenuItem, this.efaturaHojeToolStripMenuItem, this.efaturaContabilidadeToolStripMenuItem, this.mapaDeIvaToolStripMenuItem, this.emissaoPesquisaToolStripMenuItem, this.talaoDeControlToolStripMenuItem, this.historyEmailSendToolStripMenuItem, this.localdatadetailToolStripMenuItem });
             this.帮助ToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { this.软件说明ToolStripMenuItem, this.contactoToolStripMenuItem });
             this.产品管理ToolStripMenuItem.Name = "产品管理ToolStripMenuItem";
@@ -332,6 +333,9 @@ namespace IxneMex
             this.forceSyncToolStripMenuItem.Name = "forceSyncToolStripMenuItem";
             this.forceSyncToolStripMenuItem.Text = "forceSync";
             this.forceSyncToolStripMenuItem.Click += new System.EventHandler(this.forceSyncToolStripMenuItem_Click);
+            this.使用本地数据收银ToolStripMenuItem.Name = "使用本地数据收银ToolStripMenuItem";
+            this.使用本地数据收银ToolStripMenuItem.Text = "Vender com dados locais";
+            this.使用本地数据收银ToolStripMenuItem.Click += new System.EventHandler(this.使用本地数据收银ToolStripMenuItem_Click);
             this.软件说明ToolStripMenuItem.Name = "软件说明ToolStripMenuItem";
             this.软件说明ToolStripMenuItem.Text = "软件说明";
             this.contactoToolStripMenuItem.Name = "contactoToolStripMenuItem";
@@ -912,5 +916,7 @@ namespace IxneMex
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        private System.Windows.Forms.ToolStripMenuItem 使用本地数据收银ToolStripMenuItem;
     }
 }
