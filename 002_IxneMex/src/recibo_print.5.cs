@@ -53,8 +53,8 @@ namespace IxneMex
         }
         /// <summary>
         /// Builds a document number from the branch id, today's date and numInsert. With fendianid
-        /// 7, 2024-03-05 and numInsert 12 this gives "7-20240305-12", or "2-A-7-20240305-12" when
-        /// shujuku is not "GARRIVIK1".
+        /// 7, 2024-03-05 and numInsert 12 this gives "7-20240305-12" (shujuku PFS1), "3-2-A-7-20240305-12"
+        /// (PFS) or "2-A-7-20240305-12", the formats of the normal receipt numbers.
         /// </summary>
         private string formateGuanjianNum()
         {
@@ -114,9 +114,8 @@ namespace IxneMex
             Font fontMedium = new Font("arial", 9, FontStyle.Regular);
             Font fontSmall = new Font("arial", 8, FontStyle.Regular);
             Font fontXsamll = new Font("arial", 7, FontStyle.Regular);
-            // Expects num to hold at least three '-'-separated parts; only the second and third
-            // are printed, so "A-B-C-D" prints as "B-C". Fewer parts throw
-            // IndexOutOfRangeException.
+            // Prints the last two '-'-separated parts of num (day and count), so "3-2-A-7-20240305-12"
+            // prints as "20240305-12".
             string[] GuanglianRelease = num.Split('-');
             string usefulRelease = GuanglianRelease[GuanglianRelease.Length - 2] + "-" + GuanglianRelease[GuanglianRelease.Length - 1];
             e.Graphics.DrawString("Fatura/Recibo  Nº" + usefulRelease, fontSmall, Brushes.Black, 0, 10);

@@ -117,8 +117,7 @@ namespace IxneMex
             {
 
                 int cont = dataGridView1.Rows.Count;
-                // Stops at Count - 1 because the last grid row is taken to be the empty new-row
-                // placeholder. If AllowUserToAddRows is off, the real last item is never checked.
+                // Every line is checked: the grid has no empty new-row placeholder.
                 for (int i = 0; i < cont; i++)
                 {
 

@@ -1023,7 +1023,7 @@ namespace IxneMex
                     string nomeProSemEstqoue = "";
                     for (int i = 0; i < dataGridView1.Rows.Count; i++)
                     {
-                        // Products without a code have no stock record and are never checked.
+                        // Products without a code and project lines have no stock record and are never checked.
                         if (dataGridView1.Rows[i].Cells["cod"].Value.ToString().Contains("semcod") || dataGridView1.Rows[i].Cells["cod"].Value.ToString().Contains("projeto"))
                         {
                             continue;
@@ -1031,8 +1031,7 @@ namespace IxneMex
                         }
                         string codnum = dataGridView1.Rows[i].Cells["cod"].Value.ToString();
                         double quanti = double.Parse(dataGridView1.Rows[i].Cells["quanti"].Value.ToString());
-                        // Stock must be strictly greater than the quantity. For example, stock 5
-                        // with quantity 5 is flagged as short.
+                        // Stock equal to the quantity is enough: stock 5 with quantity 5 sells.
                         if (class3.estoqueBeforeFendian(codnum, cnn) >= quanti)
                         {
                             dataGridView1.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
