@@ -46,9 +46,8 @@ namespace IxneMex
            
             string[] chushu = num.Split('-');  //判断 是单店（新）recibo num=2021-122  双店2021-b-12   三分店 2021-e-f-32 fendianid-id-num
             int chushux = chushu.Length;
-            // Four parts go to the Lrecibo tables, three to recibo/recibodetail, and every other
-            // count to recibodetail2. This differs from getTableandShijian, which sends five parts
-            // to recibodetail2 and more to recibodetail3.
+            // Four parts go to the Lrecibo tables, three to recibo/recibodetail, five to
+            // recibodetail2 and every other count to recibodetail3, as getTableandShijian does.
             if (chushux == 4)
             {
                 string connectionstring = Class2.connetionString;

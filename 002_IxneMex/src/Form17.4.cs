@@ -50,14 +50,14 @@ namespace IxneMex
             // written here, depending on the machine's culture.
             string currenttime = System.DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
             // This is the invoice number. It comes from a year-scoped counter when
-            // c4.isAnoFapiao() is true, otherwise from the plain counter. The same value is used
-            // as the file name, the stored invoice number and the "N°" shown on both pages.
+            // c4.isAnoFapiao() is true, otherwise from the plain counter. The same value is the
+            // stored invoice number and the "N°" on both pages, and without its "/" the file name.
             string filename = c4.isAnoFapiao() ? getnumFacturaComAno(System.DateTime.Now.ToString("yyyy")) 
                                 : getnumfactura().ToString();
            
-            // Dots in the client name become spaces and only the two ends are trimmed. For
-            // example, number 12 with client "Cliente A. Lda" gives "12(Cliente A  Lda).pdf", with
-            // a double space inside. Two invoices share a file name only if their numbers match.
+            // "/" is dropped from the number, dots in the client name become spaces and only the
+            // two ends are trimmed. For example, number 12/2024 with client "Cliente A. Lda" gives
+            // "122024(Cliente A  Lda).pdf", with a double space inside.
             string filepath = filename.Replace("/", "") + "(" + cliente.Text.Replace(".", " ").Trim() + ").pdf";
             
 

@@ -181,8 +181,8 @@ namespace IxneMex
 
 
             SQLiteCommand command = new SQLiteCommand(cmdstr, connection);
-            // Parameters are added only when the chosen SQL names them. The store id is always
-            // read from f1, even on the froml4 path where the checkbox comes from f11.
+            // Parameters are added only when the chosen SQL names them. The store id is read
+            // from Class2.fendianid, also on the froml4 path where the checkbox comes from f11.
             if (cmdstr.Contains("@fendianid"))
             {
                 command.Parameters.AddWithValue("@fendianid", Class2.fendianid);
@@ -206,9 +206,9 @@ namespace IxneMex
             GC.WaitForPendingFinalizers();
 
             this.Text = "find " + xp.ToString() + " pro!";
-            // Page count for the pager, at 56 products per page. For example, 60 matching products
-            // give 60 / 56 + 1 = 2 pages. xp keeps the raw count so the title can show how many
-            // products were found.
+            // Page count for the pager, at 56 products per page, rounded up. For example, 60
+            // matching products give 2 pages and 56 give 1. xp keeps the raw count so the title
+            // can show how many products were found.
             return ((countx + 55) / 56);
         }
         private int countP56(string tipo)
@@ -255,7 +255,7 @@ namespace IxneMex
                 countx = int.Parse(dr["count"].ToString());
             }
             connection.Close();
-            // This returns the count divided by 56 without the +1 that countpage adds.
+            // This returns the count divided by 56 rounded down, where countpage rounds up.
             return (countx / 56);
         }
         private void allwithtipo(string tipo, int p, string itemx)
@@ -603,8 +603,8 @@ namespace IxneMex
 
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Every change to a cell, an added row or a removed row recomputes all row values and
-            // the total through addx.
+            // A change in column 2, 3, 6 or 9 (price, quantity, discount, exemption) recomputes
+            // the rows that have a quantity and the total through addx.
             if (e.ColumnIndex == 2 || e.ColumnIndex == 3 || e.ColumnIndex == 6 || e.ColumnIndex == 9) addx();
         }
 
@@ -660,8 +660,8 @@ namespace IxneMex
                 if (isentoMotivoCod == 0)
                 {
                     // f1's grid takes its columns in a different order from this grid: cod, item,
-                    // quanti, preco, desconto, precoc, subtotal, exemption code. The exemption
-                    // code is 0 when there is none.
+                    // quanti, preco, desconto, precoc, subtotal, exemption flag, exemption code.
+                    // Flag and code are both 0 when there is none.
                     f1.dataGridView1.Rows.Add(cod, iten, quanti, precoo, desconto, precoc, subtotal, 0, 0);
                 }
                 else

@@ -347,7 +347,7 @@ namespace IxneMex
             TopMost = false;
             caixa = f1.operador.Text;
             // numxx is set before any PrintPage handler runs, because every receipt layout reads
-            // it. The off-mode layouts also rewrite it.
+            // it. The off-mode layouts shorten a local copy and leave numxx as it is.
             numxx = getnum(fendianid);
             double pago = double.Parse(total.Text);
             string shijian = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -2006,8 +2006,8 @@ namespace IxneMex
             {
             '-'
             });
-            // numxx is overwritten with the short "date-counter" form. It stays that way after
-            // printing, so any later reader of numxx sees the short form. array[0] is kept for the
+            // A local numxx takes the short "date-counter" form. The field keeps the full number
+            // after printing, so later readers of numxx see it whole. array[0] is kept for the
             // "From PC" line.
             string numxx=array[2] + "-" + array[3];
             Pen pen = new Pen(Color.Black);

@@ -610,8 +610,7 @@ namespace IxneMex
         {
             if (e.KeyData == Keys.Return)
             {
-                // Enter in the search box runs the previous-page handler, not a fresh search from
-                // page 1, so results open on a page derived from the current page number.
+                // Enter in the search box runs the search (button3), so results open on page 1.
                 button3_Click(sender, e);
             }
         }

@@ -266,9 +266,8 @@ ProdutoTongbudeletePC(cnn1);
                                 l2.dataGridView1.Rows[i].Cells[4].Value = grossodesconto;
                                 l2.dataGridView1.Rows[i].Cells[5].Value = (preco * (100 - grossodesconto) / 100);
                                 l2.dataGridView1.Rows[i].Cells[6].Value = (quant * preco * (100 - grossodesconto) / 100);
-                                // This is the only branch that rounds the running total to a whole
-                                // number on every line. With 2 lines of 1.4, the total is 1 and
-                                // then 2, not 2.8.
+                                // The running total is not rounded per line, as in the other
+                                // branches. With 2 lines of 1.4, the total is 2.8.
                                 val += quant * preco * (100 - grossodesconto) / 100;
                                 valiva += quant * preco;
 

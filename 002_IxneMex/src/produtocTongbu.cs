@@ -32,8 +32,8 @@ namespace IxneMex
             using (SqlConnection cnn1 = new SqlConnection(Class2.connetionString))
             {
                 cnn1.Open();
-                // Only rows whose code matches a produtoC row of this company and this PC's MAC
-                // address are returned, so a status 2 row whose product is already gone on the
+                // Only rows whose code and shop match a produtoC row of this company, for this PC's
+                // MAC address, are returned, so a status 2 row whose product is already gone on the
                 // server is not seen here. FindTongbuDeleteProdutoC handles those afterwards.
                 using (SqlCommand cmd1 = new SqlCommand("SELECT codProc,produtoC.preco,fendianidx,status,caixatongbu.id FROM  [caixaTongbu] INNER JOIN  [produtoC] on produtoC.cod=caixaTongbu.codProc and produtoC.fendianid=caixaTongbu.fendianidx and not codproc is null and type='proC' and produtoc.empresaid=@empresaid and pc = @pc ", cnn1))
 
@@ -108,8 +108,8 @@ namespace IxneMex
             // earlier SQLite objects are not always disposed.
             GC.Collect();
             GC.WaitForPendingFinalizers();
-            // The path keeps the space before the backslash, and the same string is built in every
-            // method here, so any change must be made in all of them.
+            // The path is "/shuju/shuju.db" under the working directory, and the same string is
+            // built in every method here, so any change must be made in all of them.
             SQLiteConnection _connection = new SQLiteConnection("DataSource =" + (Directory.GetCurrentDirectory() + "/shuju/shuju.db") + ";Version=3;Synchronous = NORMAL"); _connection.Open();
             // An update that matches no row leaves the local table unchanged with no error, and
             // the change row is still deleted by the caller.

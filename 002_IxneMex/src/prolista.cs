@@ -72,8 +72,8 @@ namespace IxneMex
                 int countAll = countP(item, codFindlast4,cnn);
                 panel6.Visible = true;
                 txtPageN.Text = "1";
-                // The page count is the integer quotient from countP plus one. For example, 120
-                // matches gives 120 / 50 = 2, shown as 3 pages.
+                // The page count is countP's (matches - 1) / 50 plus one. For example, 100
+                // matches give 99 / 50 = 1, shown as 2 pages.
                 txtPageAll.Text = (countAll + 1).ToString();
             }
             else
@@ -342,8 +342,8 @@ namespace IxneMex
         }
 
         /// <summary>
-        /// Fills the grid with page y of the matches, 50 rows per page in item order. y must be at
-        /// least 1, since page 1 uses offset 0 and page 3 uses offset 100.
+        /// Fills the grid with page y of the matches through the overload below, on a connection
+        /// of its own. y must be at least 1, since page 1 uses offset 0 and page 3 offset 100.
         /// </summary>
         public void showdata(string itemc, Boolean codFindlast4,int y)
         {

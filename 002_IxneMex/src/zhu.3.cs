@@ -71,8 +71,8 @@ namespace IxneMex
             if (checkBox1.Checked)
             {
                 // Unchecking checkVIPpro here re-enters checkVIPpro_CheckedChanged, which sets
-                // checkBox1 back to true. This box is already true, so no further change event
-                // fires.
+                // checkBox1 to true unless points mode is on. This box is already true, so no
+                // further change event fires.
                 checkVIPpro.Checked = false;
                 checkjifen.Checked = false;
                 c1.contazhu(true);
@@ -544,8 +544,8 @@ namespace IxneMex
         }
 
         /// <summary>
-        /// The VIP and plain-discount boxes always hold opposite values. Unchecking VIP checks
-        /// checkBox1, which fires that box's recalculation.
+        /// Checking VIP unchecks checkBox1. Unchecking VIP checks checkBox1, which fires that box's
+        /// recalculation, unless points mode (checkjifen) is on; then both stay off.
         /// </summary>
         private void checkVIPpro_CheckedChanged(object sender, EventArgs e)
         {

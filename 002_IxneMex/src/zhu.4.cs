@@ -441,8 +441,8 @@ namespace IxneMex
 
                    
                     // The local database and the window title are touched only when at least one
-                    // product, store price or barcode has changed. An empty result leaves both as
-                    // they were.
+                    // product, store price, barcode or SPU has changed. An empty result leaves both
+                    // as they were.
                     if (prodCount > 0 || priceCount > 0 || barcodesCount > 0 || result.ProdutoSPUs?.Count > 0)
                     {
                         SQLiteHelper.UpdateSyncResult(result);
