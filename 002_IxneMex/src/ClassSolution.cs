@@ -36,14 +36,14 @@ namespace IxneMex
             }
         }
 
-        // Products whose name or code contains key: cod, item, quantity 1, price, not chosen.
+        // Live products (not flagged deleted) whose name or code contains key: cod, item, quantity 1, price, not chosen.
         public void showdatain(string key, DataGridView d)
         {
             d.Rows.Clear();
             using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
             {
                 cnn.Open();
-                using (SqlDataReader dr = cmd(cnn, "select cod,item,preco from produto where empresaid=@empresaid and (item like N'%' + @key + N'%' or cod like N'%' + @key + N'%')", "@key", key).ExecuteReader())
+                using (SqlDataReader dr = cmd(cnn, "select cod,item,preco from produto where empresaid=@empresaid and isnull(deleted,0)=0 and (item like N'%' + @key + N'%' or cod like N'%' + @key + N'%')", "@key", key).ExecuteReader())
                     while (dr.Read()) d.Rows.Add(dr["cod"].ToString(), dr["item"].ToString(), 1, dr["preco"].ToString(), false);
             }
         }
@@ -61,7 +61,13 @@ namespace IxneMex
             {
                 cnn.Open();
                 using (SqlDataReader dr = cmd(cnn, "select s.procod,isnull(p.item,'') as item,s.quanti,isnull(p.preco,0) as preco,s.ID from solution s left join produto p on p.cod=s.procod and p.empresaid=s.empresaid where s.empresaid=@empresaid and s.descrip=@descrip order by s.ID", "@descrip", descrip).ExecuteReader())
-                    while (dr.Read()) d.Rows.Add(dr["procod"].ToString(), dr["item"].ToString(), dr["quanti"].ToString(), dr["preco"].ToString(), dr["ID"].ToString());
+                    while (dr.Read())
+                    {
+                        // a filled row: Mono raises RowsAdded (SolutionAdd's total) before Rows.Add(values) fills the cells
+                        DataGridViewRow r = new DataGridViewRow();
+                        r.CreateCells(d, dr["procod"].ToString(), dr["item"].ToString(), dr["quanti"].ToString(), dr["preco"].ToString(), dr["ID"].ToString());
+                        d.Rows.Add(r);
+                    }
             }
         }
 

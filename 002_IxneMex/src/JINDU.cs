@@ -6,7 +6,8 @@ namespace IxneMex
 {
     /// <summary>
     /// Progress window of the full local download (opened by zhu after shuju.db is deleted): resets the
-    /// local version, pulls the catalogue, then applies the caixaTongbu change queue.
+    /// local version, applies the caixaTongbu change queue (shop prices first: the product step clears the PC's whole
+    /// queue), then pulls the catalogue, which replaces the queued products by id.
     /// </summary>
     public partial class JINDU : Form
     {
@@ -22,13 +23,13 @@ namespace IxneMex
             try
             {
                 SQLiteHelper.forceSync();
-                await new ClassProTongbu().SyncProducts();
-                info.Text = ClassProTongbu.message;
                 await Task.Run(() =>
                 {
-                    new produtoTongbu().AddandUpdatePro();
                     new produtoCtongbu().AddandUpdateProC();
+                    new produtoTongbu().AddandUpdatePro();
                 });
+                await new ClassProTongbu().SyncProducts();
+                info.Text = ClassProTongbu.message;
                 progressBar1.Value = progressBar1.Maximum;
             }
             catch (Exception ex)

@@ -1245,15 +1245,15 @@ namespace IxneMex
                     // Collects garbage and waits for finalizers first, so SQLite connections that
                     // were left open release their file handles before the delete.
                     System.GC.Collect(); System.GC.WaitForPendingFinalizers();
-                    System.IO.File.Delete(Application.StartupPath + "/shuju/shuju.db");
+                    System.IO.File.Delete(Directory.GetCurrentDirectory() + "/shuju/shuju.db");
                     
-                    System.IO.File.Delete(Application.StartupPath + "/shuju/shujuLocal.db");
+                    System.IO.File.Delete(Directory.GetCurrentDirectory() + "/shuju/shujuLocal.db");
                 }
                 else
                 {
                     Class2.isdownloadProdutoC = true;
                     System.GC.Collect(); System.GC.WaitForPendingFinalizers();
-                    System.IO.File.Delete(Application.StartupPath + "/shuju/shuju.db");
+                    System.IO.File.Delete(Directory.GetCurrentDirectory() + "/shuju/shuju.db");
                 }
                 
             }
@@ -1261,7 +1261,7 @@ namespace IxneMex
             {
                 Class2.isdownloadProdutoC = true;
                 System.GC.Collect(); System.GC.WaitForPendingFinalizers();
-                System.IO.File.Delete(Application.StartupPath + "/shuju/shuju.db");
+                System.IO.File.Delete(Directory.GetCurrentDirectory() + "/shuju/shuju.db");
             }
             if (Class4.isZhongwen)
             {

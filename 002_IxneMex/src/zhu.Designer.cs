@@ -107,6 +107,7 @@ namespace IxneMex
             this.volorLojaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contaCaixaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.serialPort1 = new System.IO.Ports.SerialPort(this.components);
+            this.serialPort1.PortName = "COM1";
             this.分店ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.label17 = new System.Windows.Forms.Label();
             this.label18 = new System.Windows.Forms.Label();

@@ -56,7 +56,7 @@ namespace ProductCloudStandIn
             {
                 HttpListenerContext ctx;
                 try { ctx = listener.GetContext(); } catch { return; }
-                ThreadPool.QueueUserWorkItem(_ => Answer(ctx));
+                ThreadPool.QueueUserWorkItem(_ => { try { Answer(ctx); } catch { } });
             }
         }
 

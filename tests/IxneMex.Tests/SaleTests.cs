@@ -1,6 +1,9 @@
 using System;
 using System.Data.SQLite;
+using System.Diagnostics;
+using System.Drawing;
 using System.Windows.Forms;
+using ProductCloudStandIn;
 using Xunit;
 
 namespace IxneMex.Tests
@@ -225,6 +228,85 @@ namespace IxneMex.Tests
             var rp = (recibo_print)Application.OpenForms["recibo_print"];
             Assert.Contains("Pao", rp.txtAviso.Text);
             rp.Close();
+        }
+
+        [Fact]
+        public void Admin_sees_the_cost_column_and_the_profit_of_the_discounted_lines()
+        {
+            z.Show();
+            z.serialPort1.PortName = "/dev/ttyIXNE9";  // the pole display port is missing: the write fails quietly
+            z.operador.Text = "admin";
+            z.checkBox5.Checked = true;
+            Assert.True(z.dataGridView1.Columns[8].Visible);
+            Assert.True(z.tableLayoutPanel4.Visible);
+            Scan("5601");
+            Scan("5601");
+            Scan("5602");
+            Assert.Equal("250", z.total.Text);
+            Assert.Equal("100", z.txtLirui.Text);      // (100 - 60) * 2 + (50 - 30)
+            z.checkVIPpro.Checked = true;
+            new Class1().contazhu(false);
+            Assert.Equal("240", z.total.Text);
+            Assert.Equal("90", z.txtLirui.Text);       // (95 - 60) * 2 + (50 - 30)
+            z.checkBox5.Checked = false;
+            Assert.False(z.dataGridView1.Columns[8].Visible || z.tableLayoutPanel4.Visible);
+
+            // Any other operator: the box hides itself and the profit is not worked out.
+            z.operador.Text = "ana";
+            z.checkBox5.Checked = true;
+            Assert.False(z.checkBox5.Visible);
+            Scan("5602");
+            Assert.Equal("90", z.txtLirui.Text);
+        }
+
+        [Fact]
+        public void Rebuilding_local_data_replaces_shuju_db_with_the_server_products()
+        {
+            TestDb.Exec("DELETE FROM produto WHERE empresaid=1");
+            TestDb.Exec("DELETE FROM produtoC WHERE empresaid=1");
+            TestDb.Exec("INSERT INTO produto(cod,item,preco,tipo,isento,desonto,empresaid,isprecoFix,deleted,updated_at) VALUES ('7001','Queijo',3.5,'Lact',0,0,1,1,0,'2026-12-10 08:00:00')");
+            var cloud = new ProductCloudServer(Class2.connetionString);
+            zhu.apiUrl = "http://127.0.0.1:" + cloud.Start(0);
+            z.operador.Text = "admin";
+            z.Text = "";
+            try
+            {
+                // No: only the product data is deleted; then an OK box says the download starts.
+                Assert.Equal(2, Loja.Boxes(() => Loja.Call(z, "更新本地数据ToolStripMenuItem_Click", null, EventArgs.Empty), DialogResult.No));
+                var w = Stopwatch.StartNew();
+                while (z.Text == "" && w.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Equal(ClassProTongbu.message, z.Text);
+            }
+            finally
+            {
+                cloud.Stop();
+            }
+            Scan("7001");
+            Assert.Equal("Queijo", Line(0)[1].Value.ToString());
+            Assert.Equal("3.5", z.total.Text);
+            Assert.Null(SQLiteHelper.GetProductByAnyCode("5601", "2", false));   // the old local product is gone
+        }
+
+        [Fact]
+        public void Clicking_the_item_shows_shop_and_warehouse_stock_in_the_title()
+        {
+            TestDb.Exec("DELETE FROM estoquefendian");
+            TestDb.Exec("DELETE FROM produto WHERE empresaid=1");
+            TestDb.Exec("INSERT INTO estoquefendian(cod,estoque,empresaid,fendianid) VALUES ('5601',2,1,2)");
+            TestDb.Exec("INSERT INTO produto(cod,item,preco,empresaid,estoque,deleted) VALUES ('5601','Agua 1.5L',100,1,40,0)");
+            Class2.estoqueRight = true;
+            Scan("5601");
+            Scan("5601");
+            z.dataGridView1.CurrentCell = Line(0)[1];
+            Loja.Call(z, "dataGridView1_CellContentClick", z.dataGridView1, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal("Agua 1.5L Estoque de Armazém: 40 Estoque de LOJA：2", z.Text);
+            Assert.Equal(Color.DarkBlue, z.BackColor);
+
+            Scan("5601");                               // 3 wanted, 2 in the shop
+            z.dataGridView1.CurrentCell = Line(0)[1];
+            Loja.Call(z, "dataGridView1_CellContentClick", z.dataGridView1, new DataGridViewCellEventArgs(1, 0));
+            Assert.Equal("Agua 1.5L Loja estoque: 2 escassez de inventário!", z.Text);
+            Assert.Equal(Color.DarkMagenta, z.BackColor);
         }
     }
 }
