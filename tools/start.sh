@@ -48,6 +48,13 @@ fi
 [ -f "$work/portal.json" ] || echo '{"accountants":[],"links":[]}' > "$work/portal.json"
 grep -q services.efatura.cv /etc/hosts || echo "127.0.0.1 services.efatura.cv" >> /etc/hosts
 grep -q www.contabil-portal.example /etc/hosts || echo "127.0.0.2 www.contabil-portal.example" >> /etc/hosts
+# Receipts that print through PrintDocument go to a CUPS-PDF printer "PDF" (files in ~/PDF), the default printer.
+command -v cupsd >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups printer-driver-cups-pdf >/dev/null; } || true
+if command -v cupsd >/dev/null; then
+  pgrep -x cupsd >/dev/null || { cupsd; sleep 1; }
+  lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+  lpadmin -d PDF
+fi
 pids=""
 trap 'kill $pids 2>/dev/null' EXIT
 mono stubs/SqlServer/bin/Release/net48/SqlServerStandIn.exe --port "$port" --data "$work/sqldata" --login sa:sa & pids="$pids $!"
