@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -16,19 +17,6 @@ namespace IxneMex.Tests
             Class2.fendianid = "7";
             Class2.caixaid = "1";
         }
-
-        static object Call(object o, string name, params object[] args)
-        {
-            try { return o.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
 
         /// <summary>The sale window the secondary windows look up by name; created once and kept open (hidden).</summary>
         static zhu Zhu()
@@ -46,23 +34,6 @@ namespace IxneMex.Tests
             z.empresaid.Text = "1";
             z.operador.Text = "admin";
             return z;
-        }
-
-        /// <summary>Runs a call answering the message boxes it shows (a timer runs inside their modal loop); at least one.</summary>
-        static void Answer(DialogResult answer, Action action)
-        {
-            bool answered = false;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                answered = true;
-                box.DialogResult = answer;
-            };
-            t.Start();
-            try { action(); } finally { t.Stop(); t.Dispose(); }
-            Assert.True(answered);
         }
 
         /// <summary>Runs a handler that ends by opening a PDF through the shell; false when no viewer could be started

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using ProductCloudStandIn;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -225,29 +226,6 @@ namespace IxneMex.Tests
                 pl?.Close();
                 cloud.Stop();
             }
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            try { o.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-        }
-
-        /// <summary>Runs a call answering the message boxes it shows (a timer runs inside their modal loop); at least one.</summary>
-        static void Answer(DialogResult answer, Action action)
-        {
-            bool answered = false;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                answered = true;
-                box.DialogResult = answer;
-            };
-            t.Start();
-            try { action(); } finally { t.Stop(); t.Dispose(); }
-            Assert.True(answered);
         }
     }
 }

@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -24,5 +27,39 @@ namespace IxneMex.Tests
         }
 
         public static void Enter() { Directory.SetCurrentDirectory(Dir); }
+    }
+
+    /// <summary>Drives windows from tests: private handlers and fields by reflection, message boxes answered by a timer.</summary>
+    public static class Ui
+    {
+        public static object Call(object o, string name, params object[] args)
+        {
+            try { return o.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
+
+        /// <summary>Runs a call answering the message boxes it shows (a timer runs inside their modal loop); at least one.</summary>
+        public static void Answer(DialogResult answer, Action action)
+        {
+            bool answered = false;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
+                if (box == null) return;
+                answered = true;
+                box.DialogResult = answer;
+            };
+            t.Start();
+            try { action(); } finally { t.Stop(); t.Dispose(); }
+            Assert.True(answered);
+        }
     }
 }
