@@ -38,49 +38,13 @@ namespace IxneMex
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string agora = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            string paihao;
-            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            object[][] linhas = new object[dataGridView1.Rows.Count][];
+            foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                cnn.Open();
-                SqlCommand cmd = new SqlCommand("SELECT count(*) from dbo.paihao where empresaid=@empresaid and fendianid=@fendianid and DATA>=@dia and DATA<@dia2", cnn);
-                cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
-                cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
-                cmd.Parameters.AddWithValue("@dia", DateTime.Today.ToString("yyyy-MM-dd"));
-                cmd.Parameters.AddWithValue("@dia2", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
-                paihao = DateTime.Today.ToString("yyyyMMdd") + "-" + (Convert.ToInt32(cmd.ExecuteScalar()) + 1).ToString();
-                cmd = new SqlCommand("INSERT into dbo.paihao(paihao,descrip,cliente,DATA,total,clienteID,empresaid,fendianid,proforma,hide) VALUES (@paihao,@descrip,@cliente,@data,@total,@clienteID,@empresaid,@fendianid,1,0)", cnn);
-                cmd.Parameters.AddWithValue("@paihao", paihao);
-                cmd.Parameters.AddWithValue("@descrip", descrip.Text.Trim());
-                cmd.Parameters.AddWithValue("@cliente", cliente.Text.Trim());
-                cmd.Parameters.AddWithValue("@data", agora);
-                cmd.Parameters.AddWithValue("@total", numero(label5.Text));
-                cmd.Parameters.AddWithValue("@clienteID", (int)numero(kehuid.Text));
-                cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
-                cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
-                cmd.ExecuteNonQuery();
-                foreach (DataGridViewRow row in dataGridView1.Rows)
-                {
-                    DataGridViewCellCollection c = row.Cells;
-                    cmd = new SqlCommand("INSERT into dbo.paihaox(empresaid,fendianid,paihao,done,data,cod,item,quanti,preco,desconto,precoc,valor,isento,jinjia,isentocod,unidade) VALUES (@empresaid,@fendianid,@paihao,1,@data,@cod,@item,@quanti,@preco,@desconto,@precoc,@valor,@isento,@jinjia,@isentocod,@unidade)", cnn);
-                    cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
-                    cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
-                    cmd.Parameters.AddWithValue("@paihao", paihao);
-                    cmd.Parameters.AddWithValue("@data", agora);
-                    cmd.Parameters.AddWithValue("@cod", Convert.ToString(c[0].Value));
-                    cmd.Parameters.AddWithValue("@item", Convert.ToString(c[1].Value));
-                    cmd.Parameters.AddWithValue("@quanti", numero(c[2].Value));
-                    cmd.Parameters.AddWithValue("@preco", numero(c[3].Value));
-                    cmd.Parameters.AddWithValue("@desconto", numero(c[4].Value));
-                    cmd.Parameters.AddWithValue("@precoc", numero(c[5].Value));
-                    cmd.Parameters.AddWithValue("@valor", numero(c[6].Value));
-                    cmd.Parameters.AddWithValue("@isento", (int)numero(c[7].Value));
-                    cmd.Parameters.AddWithValue("@jinjia", numero(c[8].Value));
-                    cmd.Parameters.AddWithValue("@isentocod", (int)numero(c[9].Value));
-                    cmd.Parameters.AddWithValue("@unidade", Convert.ToString(c[10].Value));
-                    cmd.ExecuteNonQuery();
-                }
+                DataGridViewCellCollection c = row.Cells;
+                linhas[row.Index] = new object[] { c[0].Value, c[1].Value, c[2].Value, c[3].Value, c[4].Value, c[5].Value, c[6].Value, c[7].Value, c[8].Value, c[9].Value, c[10].Value };
             }
+            string paihao = Wait.guarda(f1, 1, descrip.Text.Trim(), cliente.Text.Trim(), numero(label5.Text), (int)numero(kehuid.Text), linhas);
             f1.dataGridView1.Rows.Clear();
             f1.button7_Click(sender, e);
             f1.label13.Text = "Proforma " + paihao;

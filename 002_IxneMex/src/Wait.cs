@@ -26,50 +26,13 @@ namespace IxneMex
             {
                 return;
             }
-            string agora = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            string paihao;
-            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            object[][] linhas = new object[n][];
+            for (int i = 0; i < n; i++)
             {
-                cnn.Open();
-                SqlCommand cmd = new SqlCommand("SELECT count(*) from dbo.paihao where empresaid=@empresaid and fendianid=@fendianid and DATA>=@dia and DATA<@dia2", cnn);
-                cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
-                cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
-                cmd.Parameters.AddWithValue("@dia", DateTime.Today.ToString("yyyy-MM-dd"));
-                cmd.Parameters.AddWithValue("@dia2", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
-                paihao = DateTime.Today.ToString("yyyyMMdd") + "-" + (Convert.ToInt32(cmd.ExecuteScalar()) + 1).ToString();
-
-                cmd = new SqlCommand("INSERT into dbo.paihao(paihao,descrip,cliente,DATA,total,clienteID,empresaid,fendianid,proforma,hide) VALUES (@paihao,@descrip,@cliente,@data,@total,@clienteID,@empresaid,@fendianid,0,0)", cnn);
-                cmd.Parameters.AddWithValue("@paihao", paihao);
-                cmd.Parameters.AddWithValue("@descrip", textBox2.Text.Trim());
-                cmd.Parameters.AddWithValue("@cliente", f1.textBox4.Text.Trim());
-                cmd.Parameters.AddWithValue("@data", agora);
-                cmd.Parameters.AddWithValue("@total", double.Parse(f1.total.Text));
-                cmd.Parameters.AddWithValue("@clienteID", numero(f1.id.Text));
-                cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
-                cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
-                cmd.ExecuteNonQuery();
-                for (int i = 0; i < n; i++)
-                {
-                    DataGridViewCellCollection c = f1.dataGridView1.Rows[i].Cells;
-                    cmd = new SqlCommand("INSERT into dbo.paihaox(empresaid,fendianid,paihao,done,data,cod,item,quanti,preco,desconto,precoc,valor,isento,jinjia,isentocod,unidade) VALUES (@empresaid,@fendianid,@paihao,1,@data,@cod,@item,@quanti,@preco,@desconto,@precoc,@valor,@isento,@jinjia,@isentocod,@unidade)", cnn);
-                    cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
-                    cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
-                    cmd.Parameters.AddWithValue("@paihao", paihao);
-                    cmd.Parameters.AddWithValue("@data", agora);
-                    cmd.Parameters.AddWithValue("@cod", Convert.ToString(c[0].Value));
-                    cmd.Parameters.AddWithValue("@item", Convert.ToString(c[1].Value));
-                    cmd.Parameters.AddWithValue("@quanti", numero(c[2].Value));
-                    cmd.Parameters.AddWithValue("@preco", numero(c[3].Value));
-                    cmd.Parameters.AddWithValue("@desconto", numero(c[4].Value));
-                    cmd.Parameters.AddWithValue("@precoc", numero(c[5].Value));
-                    cmd.Parameters.AddWithValue("@valor", numero(c[6].Value));
-                    cmd.Parameters.AddWithValue("@isento", (int)numero(c[7].Value));
-                    cmd.Parameters.AddWithValue("@jinjia", numero(c[8].Value));
-                    cmd.Parameters.AddWithValue("@isentocod", (int)numero(c[15].Value));
-                    cmd.Parameters.AddWithValue("@unidade", Convert.ToString(c[17].Value));
-                    cmd.ExecuteNonQuery();
-                }
+                DataGridViewCellCollection c = f1.dataGridView1.Rows[i].Cells;
+                linhas[i] = new object[] { c[0].Value, c[1].Value, c[2].Value, c[3].Value, c[4].Value, c[5].Value, c[6].Value, c[7].Value, c[8].Value, c[15].Value, c[17].Value };
             }
+            string paihao = guarda(f1, 0, textBox2.Text.Trim(), f1.textBox4.Text.Trim(), double.Parse(f1.total.Text), numero(f1.id.Text), linhas);
             f1.dataGridView1.Rows.Clear();
             f1.button7_Click(sender, e);
             f1.label13.Text = paihao;
@@ -153,7 +116,60 @@ namespace IxneMex
             }
         }
 
-        static double numero(object v)
+        /// <summary>
+        /// Stores an order (a parked sale, proforma 0, or a proforma, 1) in dbo.paihao and its lines in dbo.paihaox under
+        /// the day's next number "yyyyMMdd-n", which it returns. A line holds cod, item, quanti, preco, desconto, precoc,
+        /// valor, isento, jinjia, isentocod and unidade.
+        /// </summary>
+        internal static string guarda(zhu f1, int proforma, string descrip, string cliente, double total, object clienteID, object[][] linhas)
+        {
+            string agora = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string paihao;
+            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            {
+                cnn.Open();
+                SqlCommand cmd = new SqlCommand("SELECT count(*) from dbo.paihao where empresaid=@empresaid and fendianid=@fendianid and DATA>=@dia and DATA<@dia2", cnn);
+                cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
+                cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
+                cmd.Parameters.AddWithValue("@dia", DateTime.Today.ToString("yyyy-MM-dd"));
+                cmd.Parameters.AddWithValue("@dia2", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"));
+                paihao = DateTime.Today.ToString("yyyyMMdd") + "-" + (Convert.ToInt32(cmd.ExecuteScalar()) + 1).ToString();
+                cmd = new SqlCommand("INSERT into dbo.paihao(paihao,descrip,cliente,DATA,total,clienteID,empresaid,fendianid,proforma,hide) VALUES (@paihao,@descrip,@cliente,@data,@total,@clienteID,@empresaid,@fendianid,@proforma,0)", cnn);
+                cmd.Parameters.AddWithValue("@paihao", paihao);
+                cmd.Parameters.AddWithValue("@descrip", descrip);
+                cmd.Parameters.AddWithValue("@cliente", cliente);
+                cmd.Parameters.AddWithValue("@data", agora);
+                cmd.Parameters.AddWithValue("@total", total);
+                cmd.Parameters.AddWithValue("@clienteID", clienteID);
+                cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
+                cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
+                cmd.Parameters.AddWithValue("@proforma", proforma);
+                cmd.ExecuteNonQuery();
+                foreach (object[] v in linhas)
+                {
+                    cmd = new SqlCommand("INSERT into dbo.paihaox(empresaid,fendianid,paihao,done,data,cod,item,quanti,preco,desconto,precoc,valor,isento,jinjia,isentocod,unidade) VALUES (@empresaid,@fendianid,@paihao,1,@data,@cod,@item,@quanti,@preco,@desconto,@precoc,@valor,@isento,@jinjia,@isentocod,@unidade)", cnn);
+                    cmd.Parameters.AddWithValue("@empresaid", f1.empresaid.Text);
+                    cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
+                    cmd.Parameters.AddWithValue("@paihao", paihao);
+                    cmd.Parameters.AddWithValue("@data", agora);
+                    cmd.Parameters.AddWithValue("@cod", Convert.ToString(v[0]));
+                    cmd.Parameters.AddWithValue("@item", Convert.ToString(v[1]));
+                    cmd.Parameters.AddWithValue("@quanti", numero(v[2]));
+                    cmd.Parameters.AddWithValue("@preco", numero(v[3]));
+                    cmd.Parameters.AddWithValue("@desconto", numero(v[4]));
+                    cmd.Parameters.AddWithValue("@precoc", numero(v[5]));
+                    cmd.Parameters.AddWithValue("@valor", numero(v[6]));
+                    cmd.Parameters.AddWithValue("@isento", (int)numero(v[7]));
+                    cmd.Parameters.AddWithValue("@jinjia", numero(v[8]));
+                    cmd.Parameters.AddWithValue("@isentocod", (int)numero(v[9]));
+                    cmd.Parameters.AddWithValue("@unidade", Convert.ToString(v[10]));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            return paihao;
+        }
+
+        internal static double numero(object v)
         {
             double d;
             return v != null && double.TryParse(v.ToString(), out d) ? d : 0;

@@ -220,24 +220,31 @@ namespace IxneMex.Tests
         }
 
         [Fact]
-        public void Proforma_order_loads_into_the_sale_and_enter_in_the_search_box_searches()
+        public void Proforma_made_from_the_sale_loads_back_into_it_and_enter_in_the_search_box_searches()
         {
             zhu z = Zhu();
             TestDb.Exec("delete from paihao; delete from paihaox");
             string t = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            TestDb.Exec("insert into paihao(paihao,descrip,cliente,DATA,total,clienteID,empresaid,fendianid,proforma,hide) values ('77','mesa 4','Maria Silva',@t,350,0,1,1,1,0)", "@t", t);
             TestDb.Exec("insert into paihao(paihao,descrip,cliente,DATA,total,clienteID,empresaid,fendianid,proforma,hide) values ('78','mesa 5','Joao Pina',@t,80,0,1,1,1,0)", "@t", t);
-            TestDb.Exec("insert into paihaox(empresaid,fendianid,paihao,done,data,cod,item,quanti,preco,desconto,precoc,valor,isento,jinjia,isentocod,unidade) values (1,1,'77',1,@t,'C1','Cafe',2,100,0,100,200,0,50,0,'Unidade')", "@t", t);
-            TestDb.Exec("insert into paihaox(empresaid,fendianid,paihao,done,data,cod,item,quanti,preco,desconto,precoc,valor,isento,jinjia,isentocod,unidade) values (1,1,'77',1,@t,'B1','Bolo',1,150,0,150,150,0,70,0,'Unidade')", "@t", t);
+            z.dataGridView1.Rows.Add("C1", "Cafe", 2, 100, 0, 100, 200, 0, 50, 0, 0, 0, 0, 0, 100, 0, "", "Unidade");
+            z.dataGridView1.Rows.Add("B1", "Bolo", 1, 150, 0, 150, 150, 0, 70, 0, 0, 0, 0, 0, 150, 0, "", "Unidade");
+            var pc = new ProformaCria();
+            pc.iniciar();
+            pc.cliente.Text = "Maria Silva";
+            pc.label5.Text = "350";
+            Call(pc, "button1_Click", null, EventArgs.Empty);
+            string n77 = TestDb.Scalar("select paihao from paihao where cliente='Maria Silva' and proforma=1 and total=350").ToString();
+            Assert.Equal(2, Convert.ToInt32(TestDb.Scalar("select count(*) from paihaox where paihao=@p", "@p", n77)));
+            Assert.Empty(z.dataGridView1.Rows.Cast<DataGridViewRow>());
             var p = new PROFORMA();
             p.Show();
             var grid = (DataGridView)p.Controls.Find("dataGridView1", true)[0];
             Assert.Equal(2, grid.Rows.Count);
-            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["paihao"].Value.ToString() == "77").Index;
+            int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["paihao"].Value.ToString() == n77).Index;
             grid.CurrentCell = grid.Rows[row].Cells[0];
-            ((TextBox)p.Controls.Find("textBox1", true)[0]).Text = "77";
+            ((TextBox)p.Controls.Find("textBox1", true)[0]).Text = n77;
             Call(p, "Button1_Click", null, EventArgs.Empty);
-            Assert.Equal("77", z.label13.Text);
+            Assert.Equal(n77, z.label13.Text);
             Assert.Equal(new[] { "Bolo", "Cafe" }, z.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(s => s));
 
             var search = (TextBox)p.Controls.Find("textBox2", true)[0];
