@@ -13,7 +13,8 @@ namespace IxneMex
             return Class2.checkFormOpen(formName);
         }
 
-        static double num(object v)
+        /// <summary>A cell or text as a number; 0 when empty or not a number.</summary>
+        internal static double num(object v)
         {
             double d;
             return v != null && double.TryParse(v.ToString(), out d) ? d : 0;

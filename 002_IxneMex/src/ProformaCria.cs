@@ -30,11 +30,6 @@ namespace IxneMex
             }
         }
 
-        static double numero(object v)
-        {
-            double d;
-            return v != null && double.TryParse(v.ToString(), out d) ? d : 0;
-        }
 
         private void button1_Click(object sender, EventArgs e)
         {
@@ -44,7 +39,7 @@ namespace IxneMex
                 DataGridViewCellCollection c = row.Cells;
                 linhas[row.Index] = new object[] { c[0].Value, c[1].Value, c[2].Value, c[3].Value, c[4].Value, c[5].Value, c[6].Value, c[7].Value, c[8].Value, c[9].Value, c[10].Value };
             }
-            string paihao = Wait.guarda(f1, 1, descrip.Text.Trim(), cliente.Text.Trim(), numero(label5.Text), (int)numero(kehuid.Text), linhas);
+            string paihao = Wait.guarda(f1, 1, descrip.Text.Trim(), cliente.Text.Trim(), Class1.num(label5.Text), (int)Class1.num(kehuid.Text), linhas);
             f1.dataGridView1.Rows.Clear();
             f1.button7_Click(sender, e);
             f1.label13.Text = "Proforma " + paihao;

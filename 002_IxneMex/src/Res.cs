@@ -207,10 +207,7 @@ namespace IxneMex
 
         public Bitmap LoadBitmapUnlocked(string file_name)
         {
-            using (Bitmap bm_temp = new Bitmap(file_name))
-            {
-                return new Bitmap(bm_temp);
-            }
+            return (Bitmap)Class4.LoadBitmapUnlocked(file_name);
         }
 
         /// <summary>Adds quanti to the line of this cod; false when the cod is not in the list.</summary>

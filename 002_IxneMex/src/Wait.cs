@@ -32,7 +32,7 @@ namespace IxneMex
                 DataGridViewCellCollection c = f1.dataGridView1.Rows[i].Cells;
                 linhas[i] = new object[] { c[0].Value, c[1].Value, c[2].Value, c[3].Value, c[4].Value, c[5].Value, c[6].Value, c[7].Value, c[8].Value, c[15].Value, c[17].Value };
             }
-            string paihao = guarda(f1, 0, textBox2.Text.Trim(), f1.textBox4.Text.Trim(), double.Parse(f1.total.Text), numero(f1.id.Text), linhas);
+            string paihao = guarda(f1, 0, textBox2.Text.Trim(), f1.textBox4.Text.Trim(), double.Parse(f1.total.Text), Class1.num(f1.id.Text), linhas);
             f1.dataGridView1.Rows.Clear();
             f1.button7_Click(sender, e);
             f1.label13.Text = paihao;
@@ -154,14 +154,14 @@ namespace IxneMex
                     cmd.Parameters.AddWithValue("@data", agora);
                     cmd.Parameters.AddWithValue("@cod", Convert.ToString(v[0]));
                     cmd.Parameters.AddWithValue("@item", Convert.ToString(v[1]));
-                    cmd.Parameters.AddWithValue("@quanti", numero(v[2]));
-                    cmd.Parameters.AddWithValue("@preco", numero(v[3]));
-                    cmd.Parameters.AddWithValue("@desconto", numero(v[4]));
-                    cmd.Parameters.AddWithValue("@precoc", numero(v[5]));
-                    cmd.Parameters.AddWithValue("@valor", numero(v[6]));
-                    cmd.Parameters.AddWithValue("@isento", (int)numero(v[7]));
-                    cmd.Parameters.AddWithValue("@jinjia", numero(v[8]));
-                    cmd.Parameters.AddWithValue("@isentocod", (int)numero(v[9]));
+                    cmd.Parameters.AddWithValue("@quanti", Class1.num(v[2]));
+                    cmd.Parameters.AddWithValue("@preco", Class1.num(v[3]));
+                    cmd.Parameters.AddWithValue("@desconto", Class1.num(v[4]));
+                    cmd.Parameters.AddWithValue("@precoc", Class1.num(v[5]));
+                    cmd.Parameters.AddWithValue("@valor", Class1.num(v[6]));
+                    cmd.Parameters.AddWithValue("@isento", (int)Class1.num(v[7]));
+                    cmd.Parameters.AddWithValue("@jinjia", Class1.num(v[8]));
+                    cmd.Parameters.AddWithValue("@isentocod", (int)Class1.num(v[9]));
                     cmd.Parameters.AddWithValue("@unidade", Convert.ToString(v[10]));
                     cmd.ExecuteNonQuery();
                 }
@@ -169,10 +169,5 @@ namespace IxneMex
             return paihao;
         }
 
-        internal static double numero(object v)
-        {
-            double d;
-            return v != null && double.TryParse(v.ToString(), out d) ? d : 0;
-        }
     }
 }
