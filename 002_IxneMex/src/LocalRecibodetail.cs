@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace IxneMex
@@ -6,8 +7,16 @@ namespace IxneMex
     {
         public LocalRecibodetail()
         {
-            this.Name = "LocalRecibodetail";
-            this.Text = "Local data detail";
+            InitializeComponent();
+        }
+
+        // the receipt's lines kept on this computer (shuju/shujuLocal.db); the title tells how many
+        private void button1_Click(object sender, EventArgs e)
+        {
+            dataGridView1.Rows.Clear();
+            ClassLocalRecibodetail clr = new ClassLocalRecibodetail();
+            clr.showRecibolocalwithFendianid(textBox1.Text.Trim(), dataGridView1);
+            this.Text = "Local data detail: " + clr.findx;
         }
     }
 }
