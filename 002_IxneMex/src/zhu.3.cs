@@ -1371,6 +1371,10 @@ namespace IxneMex
                         Class2.yuyin = true;
                     }
                 }
+                // batch (批号) pick at Ok print and the SAF-T company data, saved in Set up (Form7)
+                Class2.checkExpira = c6.getPrinterPosPath("checkExpira") == "1";
+                Class2.postalcode = clk.getKeydataZHI("postalcode");
+                Class2.region = clk.getKeydataZHI("region");
 
                 if (Class2.outcompany)
                 {
