@@ -64,7 +64,7 @@ namespace IxneMex
                 string zhi = Convert.ToString(r.Cells["path"].Value).Trim();
                 int n;
                 // zhu reads these two with int.Parse at login
-                if ((key == "quantiPdfPrint" || key == "markBottom") && !int.TryParse(zhi, out n))
+                if ((key == "quantiPdfPrint" || key == "markBottom") && (zhi != "" || c6.countP(key) > 0) && !int.TryParse(zhi, out n))
                 {
                     MessageBox.Show(key + ": numero inteiro / 请输入整数!");
                     return;
