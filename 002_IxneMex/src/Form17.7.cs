@@ -45,6 +45,12 @@ namespace IxneMex
         {
             dataGridView1.Rows.Clear();
             new ClassRecibodetail().shownetdetail(num, dataGridView1, cnn);
+            contaTotal();
+        }
+
+        /// <summary>The totals of the lines in dataGridView1 (a receipt's, or the cart's handed over by ProformaCria).</summary>
+        public void contaTotal()
+        {
             double sub = 0, desc = 0, isento = 0, taxed = 0;
             foreach (DataGridViewRow r in dataGridView1.Rows)
             {
@@ -68,6 +74,38 @@ namespace IxneMex
             valorIVA.Text = iva.ToString();
             ivaBili.Text = "IVA " + Class2.ivaloja + "%";
             pago.Text = (liquido + iva + Math.Round(isento)).ToString();
+        }
+
+        /// <summary>Enter in nrecibo loads that receipt as the payment window hands a paid sale over (recibo_print).</summary>
+        private void nrecibo_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter) return;
+            string num = nrecibo.Text.Trim();
+            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            {
+                cnn.Open();
+                SqlCommand command = new SqlCommand("SELECT pago,shijian,caixa,kehuid FROM recibo where num=@num", cnn);
+                command.Parameters.AddWithValue("@num", num);
+                object[] r = null;
+                using (SqlDataReader dr = command.ExecuteReader())
+                {
+                    if (dr.Read()) { r = new object[4]; dr.GetValues(r); }
+                }
+                if (r == null)
+                {
+                    MessageBox.Show(Class4.isZhongwen ? "没有这个小票！" : "Recibo não encontrado!");
+                    nrecibo.Focus();
+                    return;
+                }
+                Button2_Click(sender, e);
+                tabControl1.SelectedTab = tabPage1;
+                dataGridView11.Rows.Add(num, r[0], Convert.ToDateTime(r[1]).ToString("yyyy-MM-dd HH:mm:ss"), r[2], 0, r[3]);
+                dataGridView11.Rows[0].Cells[0].Selected = true;
+                detailShow(num, cnn);
+                panel5.Visible = true; nrecibo.Text = num; kehuid.Text = r[3].ToString();
+                button1.Enabled = true;
+                cliente.Focus();
+            }
         }
 
         private void PrintwithPosPath1(string pospath)

@@ -29,7 +29,7 @@ namespace IxneMex
             this.label4 = new System.Windows.Forms.Label();
             this.txtcountryCode = new System.Windows.Forms.TextBox();
             this.kehuid = new System.Windows.Forms.Label();
-            this.nrecibo = new System.Windows.Forms.Label();
+            this.nrecibo = new System.Windows.Forms.TextBox();
             this.checkTALAO = new System.Windows.Forms.CheckBox();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
@@ -64,6 +64,7 @@ namespace IxneMex
             this.tabControl1.Name = "tabControl1";
             // tabPage1
             this.tabPage1.Controls.Add(this.dataGridView11);
+            this.tabPage1.Controls.Add(this.nrecibo);
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.Text = "Recibo";
             // dataGridView11: num, total, data, operador, estado, cliente id
@@ -106,7 +107,6 @@ namespace IxneMex
             this.panel5.Controls.Add(this.label4);
             this.panel5.Controls.Add(this.txtcountryCode);
             this.panel5.Controls.Add(this.kehuid);
-            this.panel5.Controls.Add(this.nrecibo);
             this.panel5.Controls.Add(this.checkTALAO);
             this.panel5.Controls.Add(this.button1);
             this.panel5.Controls.Add(this.button2);
@@ -143,9 +143,10 @@ namespace IxneMex
             this.kehuid.Size = new System.Drawing.Size(80, 20);
             this.kehuid.Name = "kehuid";
             this.kehuid.Text = "0";
-            this.nrecibo.Location = new System.Drawing.Point(90, 40);
-            this.nrecibo.Size = new System.Drawing.Size(170, 20);
+            // nrecibo: a receipt number typed here and Enter loads that receipt
+            this.nrecibo.Dock = System.Windows.Forms.DockStyle.Top;
             this.nrecibo.Name = "nrecibo";
+            this.nrecibo.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nrecibo_KeyUp);
             this.checkTALAO.Location = new System.Drawing.Point(270, 38);
             this.checkTALAO.Size = new System.Drawing.Size(100, 24);
             this.checkTALAO.Name = "checkTALAO";
@@ -240,7 +241,7 @@ namespace IxneMex
         private System.Windows.Forms.Label label4;
         public System.Windows.Forms.TextBox txtcountryCode;
         public System.Windows.Forms.Label kehuid;
-        public System.Windows.Forms.Label nrecibo;
+        public System.Windows.Forms.TextBox nrecibo;
         public System.Windows.Forms.CheckBox checkTALAO;
         public System.Windows.Forms.Button button1;
         public System.Windows.Forms.Button button2;

@@ -344,9 +344,8 @@ namespace IxneMex
             total = dataGridView1.Rows[row].Cells[2].Value.ToString();
             cliente = dataGridView1.Rows[row].Cells[3].Value.ToString();
             clienteid = dataGridView1.Rows[row].Cells["idc"].Value.ToString();
-            // The email attachment path is built as "Proforma-<num> (<client>).pdf", with a space
-            // before the bracket and '/' separators, while openpdf looks for the name without the
-            // space; a file found by one is not always found by the other.
+            // The email attachment is the file ProformaCria writes, "Proforma/Proforma-<num> (<client>).pdf",
+            // the one openpdf opens first.
             pdfnamepath = Directory.GetCurrentDirectory() + "/Proforma/" + "Proforma-" + paihao.Trim() + " (" + cliente.Trim() + ")" + ".pdf";
             textBox1.Text = paihao;
             if (ifpdfexsit(pdfnamepath))
@@ -743,7 +742,7 @@ namespace IxneMex
             openpdf();
         }
         /// <summary>
-        /// Prefers the file named with the client in brackets, with no space before it, and falls
+        /// Prefers the file ProformaCria writes, "Proforma-&lt;num&gt; (&lt;client&gt;).pdf", and falls
         /// back to the plain "Proforma-&lt;num&gt;.pdf".
         /// </summary>
         private void openpdf()
@@ -752,7 +751,7 @@ namespace IxneMex
             String paihao = dataGridView1.Rows[row].Cells["paihao"].Value.ToString();
             string clientex = dataGridView1.Rows[row].Cells["clientex"].Value.ToString().Trim();
             String pdfpath = Directory.GetCurrentDirectory() + "\\proforma\\" + "Proforma-" + paihao + ".pdf";
-            String pdfpath1 = Directory.GetCurrentDirectory() + "\\proforma\\" + "Proforma-" + paihao + "(" + clientex + ")" + ".pdf";
+            String pdfpath1 = Directory.GetCurrentDirectory() + "/Proforma/" + "Proforma-" + paihao + " (" + clientex + ")" + ".pdf";
             if (File.Exists(pdfpath1))
             {
                 pdfView ix = new pdfView();

@@ -153,7 +153,7 @@ namespace IxneMex
                         frm.cliente.Text = "";
                         frm.nif.Text = "";
                         frm.tel.Text = "";
-                        frm.panel5.Visible = true; frm.nrecibo.Text = num;
+                        frm.panel5.Visible = true; frm.nrecibo.Text = num; frm.kehuid.Text = f1.id.Text;
                         frm.button1.Enabled = true;
                         frm.cliente.Focus();
 
@@ -173,7 +173,7 @@ namespace IxneMex
                         frm.cliente.Text = "";
                         frm.nif.Text = "";
                         frm.tel.Text = "";
-                        frm.panel5.Visible = true; frm.nrecibo.Text = num;
+                        frm.panel5.Visible = true; frm.nrecibo.Text = num; frm.kehuid.Text = f1.id.Text;
                         frm.button1.Enabled = true;
                         frm.cliente.Focus();
                     }
