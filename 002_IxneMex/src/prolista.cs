@@ -342,12 +342,11 @@ namespace IxneMex
         }
 
         /// <summary>
-        /// Fills the grid with page y of the matches through the overload below, on a connection
-        /// of its own. y must be at least 1, since page 1 uses offset 0 and page 3 offset 100.
+        /// Fills the grid with page y of the matches, 50 rows per page in item order. y must be at
+        /// least 1, since page 1 uses offset 0 and page 3 uses offset 100.
         /// </summary>
         public void showdata(string itemc, Boolean codFindlast4,int y)
         {
-            using (SqlConnection c = new SqlConnection(Class2.connetionString)) { c.Open(); showdata(itemc, codFindlast4, y, c); return; }
             dataGridView1.Rows.Clear();
             // Reset before reading so that x ends up equal to the number of rows on this page.
             x = 0;
@@ -358,16 +357,16 @@ namespace IxneMex
             if (f1.checkPrecoDiferente.Checked)
             {
                 if (codFindlast4)
-                    cmd = new SqlCommand("SELECT produtoC.cod,produtoC.preco,REPLACE(produto.item,'×','x'),produto.isento,jinjia,estoque,title2 from dbo.produtoC inner join produto  on produto.empresaid=produtoC.empresaid and fendianid=@fendianid and produto.cod=produtoc.cod and produtoC.cod like N'%' + @item + N'%'   order by item asc offset " + (50 * (y -1)) + " rows fetch next 50 rows only ", cnn);
+                    cmd = new SqlCommand("SELECT produtoC.cod,produtoC.preco,REPLACE(produto.item,'×','x'),produto.isento,jinjia,estoque,title2 from dbo.produtoC inner join produto  on produto.empresaid=produtoC.empresaid and fendianid=@fendianid and produto.cod=produtoc.cod and produtoC.cod like N'%' + @item + N'%' and produto.deleted=0   order by item asc offset " + (50 * (y -1)) + " rows fetch next 50 rows only ", cnn);
                 else
-                    cmd = new SqlCommand("SELECT produtoC.cod,produtoC.preco,REPLACE(produto.item,'×','x'),produto.isento,jinjia,estoque,title2  from dbo.produtoC inner join produto  on produto.empresaid=produtoC.empresaid and fendianid=@fendianid and produto.cod=produtoc.cod and REPLACE(produto.item,'×','x') like N'%' + @item + N'%'   order by item asc offset " + (50 * (y - 1)) + " rows fetch next 50 rows only ", cnn);
+                    cmd = new SqlCommand("SELECT produtoC.cod,produtoC.preco,REPLACE(produto.item,'×','x'),produto.isento,jinjia,estoque,title2  from dbo.produtoC inner join produto  on produto.empresaid=produtoC.empresaid and fendianid=@fendianid and produto.cod=produtoc.cod and REPLACE(produto.item,'×','x') like N'%' + @item + N'%' and produto.deleted=0   order by item asc offset " + (50 * (y - 1)) + " rows fetch next 50 rows only ", cnn);
             }
             else
             {
                 if (codFindlast4)
-                    cmd = new SqlCommand("SELECT cod,preco,REPLACE(item,'×','x'),isento,jinjia,estoque,title2  from dbo.produto where empresaid=@empresaid and cod like N'%' + @item + N'%'   order by item asc offset " + (50 * (y - 1)) + " rows fetch next 50 rows only ", cnn);
+                    cmd = new SqlCommand("SELECT cod,preco,REPLACE(item,'×','x'),isento,jinjia,estoque,title2  from dbo.produto where empresaid=@empresaid and cod like N'%' + @item + N'%' and produto.deleted=0   order by item asc offset " + (50 * (y - 1)) + " rows fetch next 50 rows only ", cnn);
                 else
-                    cmd = new SqlCommand("SELECT cod,preco,REPLACE(item,'×','x'),isento,jinjia,estoque,title2  from dbo.produto where empresaid=@empresaid and REPLACE(item,'×','x') like N'%' + @item + N'%'   order by item asc offset " + (50 * (y - 1)) + " rows fetch next 50 rows only ", cnn);
+                    cmd = new SqlCommand("SELECT cod,preco,REPLACE(item,'×','x'),isento,jinjia,estoque,title2  from dbo.produto where empresaid=@empresaid and REPLACE(item,'×','x') like N'%' + @item + N'%' and produto.deleted=0   order by item asc offset " + (50 * (y - 1)) + " rows fetch next 50 rows only ", cnn);
             }
             cmd.Parameters.AddWithValue("@fendianid", f1.fendianid.Text);
             cmd.Parameters.AddWithValue("@empresaid", Class2.empresaid() + "");

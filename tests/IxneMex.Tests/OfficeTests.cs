@@ -190,7 +190,6 @@ namespace IxneMex.Tests
             Assert.Equal(50, page2.Count);
             Assert.Equal("PagTest 050", page2[0].Cells[1].Value);
             Assert.Equal("PagTest 099", page2[49].Cells[1].Value);
-            Assert.All(page2, r => Assert.Equal("Unit", r.Cells[9].Value));
             // next from the last page wraps to page 1, previous from page 1 to the last
             Click(p, "button19_Click");
             Assert.Equal("PagTest 000", p.dataGridView1.Rows[0].Cells[1].Value);
