@@ -3,11 +3,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using IxneMex.NewFolder1;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -62,14 +62,6 @@ namespace IxneMex.Tests
             portal.Start(IPAddress.Parse("127.0.0.2"), 443);
         }
 
-        static object Call(object o, string method, params object[] args)
-        {
-            try { return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
-
-        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
-
         /// <summary>Lets the window's awaited calls finish (message loop) until done or 10 s.</summary>
         static void Pump(Func<bool> done)
         {
@@ -87,28 +79,28 @@ namespace IxneMex.Tests
             var linked = Field<DataGridView>(f, "dgvCurrentAccountants");
             var found = Field<DataGridView>(f, "dgvAccountants");
             var email = Field<TextBox>(f, "txtEmail");
-            Assert.Equal(0, Loja.Boxes(() => { f.Show(); Pump(() => linked.Rows.Count == 1); }));
+            Assert.Equal(0, Boxes(() => { f.Show(); Pump(() => linked.Rows.Count == 1); }));
             Assert.Equal(new[] { "ana@contab.example" }, Emails(linked));
 
             Field<TextBox>(f, "txtitem").Text = " sousa ";
-            Call(f, "button1_Click", null, EventArgs.Empty);
+            Click(f, "button1_Click");
             Pump(() => found.Rows.Count > 0);
             Assert.Equal(new[] { "rui@contab.example" }, Emails(found));
             found.CurrentCell = found.Rows[0].Cells[1];
             Call(f, "dgvAccountants_CellClick", found, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("rui@contab.example", email.Text);
-            Assert.Equal(1, Loja.Boxes(() => { Call(f, "btnConfirm_Click_1", null, EventArgs.Empty); Pump(() => linked.Rows.Count == 2); }));
+            Assert.Equal(1, Boxes(() => { Click(f, "btnConfirm_Click_1"); Pump(() => linked.Rows.Count == 2); }));
             Assert.Equal(new[] { "ana@contab.example", "rui@contab.example" }, Emails(linked).OrderBy(s => s));
             Assert.Equal("", email.Text);
 
             // an address already linked is refused before any call
             email.Text = "rui@contab.example";
-            Loja.Answer(DialogResult.OK, () => Call(f, "btnConfirm_Click_1", null, EventArgs.Empty));
+            Answer(DialogResult.OK, () => Click(f, "btnConfirm_Click_1"));
             Assert.Equal(2, linked.Rows.Count);
 
             int ana = Array.IndexOf(Emails(linked), "ana@contab.example");
             linked.CurrentCell = linked.Rows[ana].Cells["Email"];
-            Assert.Equal(2, Loja.Boxes(() => { Call(f, "btndelete_Click", null, EventArgs.Empty); Pump(() => linked.Rows.Count == 1); }, DialogResult.Yes));
+            Assert.Equal(2, Boxes(() => { Click(f, "btndelete_Click"); Pump(() => linked.Rows.Count == 1); }, DialogResult.Yes));
             Assert.Equal(new[] { "rui@contab.example" }, Emails(linked));
             f.Close();
         }

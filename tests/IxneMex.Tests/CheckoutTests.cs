@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -52,22 +52,7 @@ namespace IxneMex.Tests
         static void Pay(recibo_print rp, string entrega)
         {
             rp.entrega.Text = entrega;
-            typeof(recibo_print).GetMethod("button1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rp, new object[] { null, EventArgs.Empty });
-        }
-
-        // runs the action and closes every MessageBox it shows; returns how many there were
-        static int ClosingMessageBoxes(Action action)
-        {
-            int boxes = 0;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
-                if (box != null) { boxes++; box.Close(); }
-            };
-            timer.Start();
-            try { action(); } finally { timer.Stop(); }
-            return boxes;
+            Click(rp, "button1_Click");
         }
 
         static string Join(object[] row)
@@ -130,7 +115,7 @@ namespace IxneMex.Tests
         public void Change_follows_the_cash_given_and_a_short_payment_stores_nothing()
         {
             recibo_print rp = Checkout("75", "", "0", Line("D75", "Bolo", 1, 250));
-            Label troco = (Label)typeof(recibo_print).GetField("troco", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rp);
+            Label troco = Field<Label>(rp, "troco");
             rp.entrega.Text = "300";
             Assert.Equal("50", troco.Text);
             rp.entrega.Text = "252.6";
@@ -155,7 +140,7 @@ namespace IxneMex.Tests
             Class2.pospath = "";
             // the deve slip goes to a PrintDocument; with no printer installed Print() throws after the rows are stored
             Exception print = Record.Exception(() => Pay(rp, "100"));
-            Assert.True(print == null || print.InnerException is System.Drawing.Printing.InvalidPrinterException, print == null ? "" : print.ToString());
+            Assert.True(print == null || print is System.Drawing.Printing.InvalidPrinterException, print == null ? "" : print.ToString());
 
             string num = "3-2-A-74-" + Today + "-1";
             Assert.Equal(1, Count("SELECT retorna FROM recibo WHERE num=@n AND fendianid=74", "@n", num));
@@ -172,9 +157,9 @@ namespace IxneMex.Tests
             TestDb.Exec("INSERT INTO recibo(num,pago,shijian,fendianid,empresaid,retorna) VALUES (@a,10,@d,73,1,0)", "@a", "3-2-A-73-" + Today + "-1", "@d", day);
             TestDb.Exec("INSERT INTO recibo(num,pago,shijian,fendianid,empresaid,retorna) VALUES (@a,10,@d,73,1,0)", "@a", "3-2-A-73-" + Today + "-3", "@d", day);
             recibo_print rp = Checkout("73", "", "0", Line("F73", "Leite", 2, 60));
-            var worker = (System.ComponentModel.BackgroundWorker)typeof(recibo_print).GetField("backgroundWorker2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rp);
+            var worker = Field<System.ComponentModel.BackgroundWorker>(rp, "backgroundWorker2");
             Class2.empresaidx = null; // the server refuses the header
-            int boxes = ClosingMessageBoxes(() => Pay(rp, "120"));
+            int boxes = Boxes(() => Pay(rp, "120"));
             Class2.empresaidx = "1";
             for (int i = 0; i < 100 && worker.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
 
@@ -197,11 +182,11 @@ namespace IxneMex.Tests
             Pay(rp, "300");
             string num = "3-2-A-76-" + Today + "-1";
             zhu z = (zhu)Application.OpenForms["zhu"];
-            typeof(zhu).GetMethod("rePRINT重新打印小票ToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(z, new object[] { null, EventArgs.Empty });
+            Click(z, "rePRINT重新打印小票ToolStripMenuItem_Click");
             reprint re = (reprint)Application.OpenForms["reprint"];
             re.Controls.Find("textBox1", true)[0].Text = num;
             foreach (string b in new[] { "button1_Click", "button2_Click" })
-                typeof(reprint).GetMethod(b, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(re, new object[] { null, EventArgs.Empty });
+                Click(re, b);
             re.Close();
 
             string prn = Encoding.GetEncoding("IBM860").GetString(File.ReadAllBytes(Path.Combine(TestEnv.Dir, "escpos", "POS76.prn")));
@@ -237,14 +222,13 @@ namespace IxneMex.Tests
             tm.Show();
             CheckBox atPayment = (CheckBox)tm.Controls.Find("checkBox3", true)[0];
             CheckBox lightFood = (CheckBox)tm.Controls.Find("checkBox2", true)[0];
-            Action<string> click = b => typeof(tiaomaSetting).GetMethod(b, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tm, new object[] { null, EventArgs.Empty });
-            atPayment.Checked = true;
-            Assert.Equal(1, ClosingMessageBoxes(() => click("button2_Click")));
+                        atPayment.Checked = true;
+            Assert.Equal(1, Boxes(() => Click(tm, "button2_Click")));
             Assert.True(Class6.jiezhangprint);
             Assert.Equal("1", new Class6().getPrinterPosPath("jiezhangprint"));
 
             lightFood.Checked = false;
-            ClosingMessageBoxes(() => click("button1_Click"));
+            Boxes(() => Click(tm, "button1_Click"));
             tm.Close();
             Assert.False(Class6.jiezhangprint);
             Assert.Equal("0", new Class6().getPrinterPosPath("jiezhangprint"));
@@ -261,7 +245,6 @@ namespace IxneMex.Tests
             ClassEfatura.isefatura = false; ClassEfatura.reposi = "1"; ClassEfatura.LED = "00001"; ClassEfatura.serie = "A"; ClassEfatura.factorTalao = 0;
             Class2.newNumE = false;
             offLineMotivo.ReasonTypeCode = 0; offLineMotivo.motivoDescrip = "sem internet";
-            FieldInfo numEtalao = typeof(recibo_print).GetField("numEtalao", BindingFlags.NonPublic | BindingFlags.Instance);
 
             recibo_print rp = Checkout("78", "", "0", Line("P78", "Agua", 1, 100));
             ((CheckBox)rp.Controls.Find("checktalaooffline", true)[0]).Checked = true;
@@ -271,7 +254,7 @@ namespace IxneMex.Tests
             Assert.Equal("1|" + num + "|100|00001|A|0|sem internet", Join(talao.Take(7).ToArray()));
             Assert.Equal(45, ((string)talao[7]).Length);
             Assert.Equal(1, Count("SELECT jaenvia FROM recibo WHERE num=@n", "@n", num));
-            Assert.Equal("1", numEtalao.GetValue(rp));
+            Assert.Equal("1", Field<string>(rp, "numEtalao"));
 
             Class2.nifloja = "2540001"; // IUD of 43 characters: the talao is refused
             rp = Checkout("78", "", "0", Line("P78", "Agua", 1, 100));
@@ -280,7 +263,7 @@ namespace IxneMex.Tests
             Assert.Equal(1, Count("SELECT count(*) FROM talaoEnvia WHERE fendianid=78"));
             Assert.Equal(0, Count("SELECT jaenvia FROM recibo WHERE num=@n", "@n", "3-2-A-78-" + Today + "-2"));
             Assert.Equal(1, ClassEfatura.factorTalao);
-            Assert.Equal("", numEtalao.GetValue(rp));
+            Assert.Equal("", Field<string>(rp, "numEtalao"));
             ClassEfatura.factorTalao = 0; ClassEfatura.reposi = ClassEfatura.LED = ClassEfatura.serie = offLineMotivo.motivoDescrip = "";
         }
     }

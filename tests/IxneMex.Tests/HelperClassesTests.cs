@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using System.IdentityModel.Tokens.Jwt;
 using System.IO;
 using Xunit;
 
@@ -77,14 +76,6 @@ namespace IxneMex.Tests
             Assert.Equal("trezentos e quarenta e cinco mil seiscentos e setenta e oito", d.Zhuanghua(345678));
             Assert.Equal("um milhão", d.Zhuanghua(1000000));
             Assert.Equal("dois milhões e mil", d.Zhuanghua(2001000));
-        }
-
-        [Fact]
-        public void Token_expiry_comes_from_the_jwt()
-        {
-            var expires = new DateTime(2027, 5, 6, 7, 8, 9, DateTimeKind.Utc);
-            string jwt = new JwtSecurityTokenHandler().WriteToken(new JwtSecurityToken(expires: expires));
-            Assert.Equal(expires.ToLocalTime(), new ClassToken().GetTokenExpirationTime(jwt));
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using System.Security.Cryptography.Xml;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -44,12 +45,6 @@ namespace IxneMex.Tests
             }
             z.operador.Text = "caixa1"; z.empresaid.Text = "1"; z.fendianid.Text = "1"; z.empresa.Text = "Loja Teste";
             return z;
-        }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            try { return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
         }
 
         static string PdfText(string pdf)
@@ -232,7 +227,7 @@ namespace IxneMex.Tests
             pc.iniciar();
             pc.cliente.Text = "Maria Silva";
             pc.label5.Text = "350";
-            Call(pc, "button1_Click", null, EventArgs.Empty);
+            Click(pc, "button1_Click");
             string n77 = TestDb.Scalar("select paihao from paihao where cliente='Maria Silva' and proforma=1 and total=350").ToString();
             Assert.Equal(2, Convert.ToInt32(TestDb.Scalar("select count(*) from paihaox where paihao=@p", "@p", n77)));
             Assert.Empty(z.dataGridView1.Rows.Cast<DataGridViewRow>());
@@ -243,7 +238,7 @@ namespace IxneMex.Tests
             int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["paihao"].Value.ToString() == n77).Index;
             grid.CurrentCell = grid.Rows[row].Cells[0];
             ((TextBox)p.Controls.Find("textBox1", true)[0]).Text = n77;
-            Call(p, "Button1_Click", null, EventArgs.Empty);
+            Click(p, "Button1_Click");
             Assert.Equal(n77, z.label13.Text);
             Assert.Equal(new[] { "Bolo", "Cafe" }, z.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(s => s));
 

@@ -1,10 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -26,12 +26,6 @@ namespace IxneMex.Tests
         }
 
         public void Dispose() { Loja.Fecha(); }
-
-        static object Call(object o, string method, params object[] args)
-        {
-            try { return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
-        }
 
         static string Eml() { return File.ReadAllText(Directory.GetFiles(Mail, "*.eml").Single()); }
 
@@ -62,10 +56,10 @@ namespace IxneMex.Tests
             var grid = (DataGridView)p.Controls.Find("dataGridView1", true)[0];
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Call(p, "DataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
-            Call(p, "btnemail_Click", null, EventArgs.Empty);
+            Click(p, "btnemail_Click");
             var es = (EmailSend)Application.OpenForms["EmailSend"];
             Assert.Equal("maria@example.cv", es.textBox1.Text);
-            Loja.Answer(DialogResult.OK, () => Call(es, "button1_Click", null, EventArgs.Empty));
+            Answer(DialogResult.OK, () => Click(es, "button1_Click"));
             Assert.True(es.IsDisposed);
             p.Close();
 
@@ -85,22 +79,22 @@ namespace IxneMex.Tests
             TestDb.Exec("delete from produto");
             TestDb.Exec("insert into produto(cod,item,preco,tipo,empresaid,deleted) values ('M1','Arroz',100,'Mercearia',1,0),('M2','Feijao',80,'Mercearia',1,0),('M3','Sal',20,'Mercearia',2,0)");
             var pl = new Piliang();
-            Loja.Answer(DialogResult.Yes, () => Call(pl, "button4_Click", null, EventArgs.Empty));
+            Answer(DialogResult.Yes, () => Click(pl, "button4_Click"));
             var ec = (Emailconfirma)Application.OpenForms["Emailconfirma"];
             Assert.Equal("loja@example.cv", ec.txtemail.Text);
 
-            Loja.Answer(DialogResult.OK, () => Call(ec, "button1_Click", null, EventArgs.Empty));
+            Answer(DialogResult.OK, () => Click(ec, "button1_Click"));
             string eml = Eml();
             Assert.Contains("To: loja@example.cv", eml);
             string code = Regex.Match(Body(eml), "verificacao: (\\d{6})").Groups[1].Value;
             var txt = (TextBox)ec.Controls.Find("txtcodigo", true)[0];
 
             txt.Text = code == "000000" ? "111111" : "000000";
-            Loja.Answer(DialogResult.OK, () => Call(ec, "button2_Click", null, EventArgs.Empty));
+            Answer(DialogResult.OK, () => Click(ec, "button2_Click"));
             Assert.Equal(3, Convert.ToInt32(TestDb.Scalar("select count(*) from produto")));
 
             txt.Text = code;
-            Loja.Answer(DialogResult.OK, () => Call(ec, "button2_Click", null, EventArgs.Empty));
+            Answer(DialogResult.OK, () => Click(ec, "button2_Click"));
             Assert.True(ec.IsDisposed);
             Assert.Equal(new[] { "M3" }, TestDb.Rows("select cod from produto").Select(r => r[0].ToString()));
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -31,7 +32,7 @@ namespace IxneMex.Tests
         {
             zhu z = Loja.Abre();
             z.operador.Text = "admin";
-            Loja.Call(z, "button6_Click", null, EventArgs.Empty); // full screen shows button18
+            Click(z, "button6_Click"); // full screen shows button18
             Dictionary<string, string> janela = Janelas.Split(' ').Select(p => p.Split('=')).ToDictionary(p => p[0], p => p[1]);
             var fields = typeof(zhu).GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             var falhas = new List<string>();
@@ -44,7 +45,7 @@ namespace IxneMex.Tests
                 Application.DoEvents();
                 try
                 {
-                    Loja.Boxes(() =>
+                    Boxes(() =>
                     {
                         if (fi.GetValue(z) is Button b) b.PerformClick(); else ((ToolStripMenuItem)fi.GetValue(z)).PerformClick();
                         for (int i = 0; i < 5; i++) Application.DoEvents();
@@ -53,7 +54,7 @@ namespace IxneMex.Tests
                 }
                 catch (Exception ex) { falhas.Add(nome + ": " + ex.GetBaseException()); }
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name != "zhu" && f.Name != "Form1").ToList())
-                    Loja.Boxes(() => f.Close(), DialogResult.No);
+                    Boxes(() => f.Close(), DialogResult.No);
             }
             Assert.Empty(falhas);
         }

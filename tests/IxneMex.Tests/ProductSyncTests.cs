@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ProductCloudStandIn;
@@ -58,7 +57,6 @@ namespace IxneMex.Tests
             TestDb.Connect();
             TestDb.Exec("delete from dbo.produto where empresaid=78");
             TestDb.Exec("insert into dbo.produto(cod,item,preco,tipo,empresaid,deleted,updated_at) values ('V1','Cafe',0.8,'Bar',78,0,'2026-12-12 07:00:00')");
-            await SignalRService.Instance.ConnectAsync("http://127.0.0.1:1", "78", "1", "caixa1");
             var cloud = new ProductCloudServer(Class2.connetionString);
             zhu.apiUrl = "http://127.0.0.1:" + cloud.Start(0);
             Class2.empresaidx = "78";

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ProductCloudStandIn;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -39,7 +40,7 @@ namespace IxneMex.Tests
             Application.DoEvents();
         }
 
-        void KeyUp(string method, Keys k) { Loja.Call(z, method, z, new KeyEventArgs(k)); }
+        void KeyUp(string method, Keys k) { Call(z, method, z, new KeyEventArgs(k)); }
 
         DataGridViewCellCollection Line(int i) { return z.dataGridView1.Rows[i].Cells; }
 
@@ -75,7 +76,7 @@ namespace IxneMex.Tests
         [Fact]
         public void Quick_sale_without_code_rounds_the_price_and_refuses_letters()
         {
-            TextBox price = Loja.Field<TextBox>(z, "textBox2");
+            TextBox price = Field<TextBox>(z, "textBox2");
             price.Text = "2.36";
             KeyUp("textBox2_KeyUp", Keys.Return);
             Application.DoEvents();
@@ -92,23 +93,23 @@ namespace IxneMex.Tests
             Scan("5602");
             Scan("5601");
             z.dataGridView1.CurrentCell = Line(1)[2];
-            Loja.Call(z, "button2_Click", null, EventArgs.Empty);
+            Click(z, "button2_Click");
             var ed = (modificaquanti)Application.OpenForms["modificaquanti"];
             ed.textBox2.Text = "3";
-            Loja.Call(ed, "box_KeyUp", ed.textBox2, new KeyEventArgs(Keys.Return));
+            Call(ed, "box_KeyUp", ed.textBox2, new KeyEventArgs(Keys.Return));
             Assert.Null(Application.OpenForms["modificaquanti"]);
             Assert.Equal("350", z.total.Text);
 
             z.dataGridView1.CurrentCell = Line(0)[2];
-            Loja.Call(z, "button2_Click", null, EventArgs.Empty);
+            Click(z, "button2_Click");
             ed = (modificaquanti)Application.OpenForms["modificaquanti"];
             ed.textBox1.Text = "10";
-            Loja.Call(ed, "box_KeyUp", ed.textBox1, new KeyEventArgs(Keys.Return));
+            Call(ed, "box_KeyUp", ed.textBox1, new KeyEventArgs(Keys.Return));
             Assert.Equal("345", z.total.Text);
             Assert.Equal("5", z.desconto.Text);
 
             z.dataGridView1.CurrentCell = Line(1)[2];
-            Loja.Call(z, "button3_Click", null, EventArgs.Empty);
+            Click(z, "button3_Click");
             Assert.Equal(1, z.dataGridView1.Rows.Count);
             Assert.Equal("45", z.total.Text);
         }
@@ -117,7 +118,7 @@ namespace IxneMex.Tests
         public void Clearing_the_sale_after_yes_leaves_total_zero()
         {
             Scan("5601");
-            Loja.Answer(DialogResult.Yes, () => Loja.Call(z, "Button14_Click", null, EventArgs.Empty));
+            Answer(DialogResult.Yes, () => Click(z, "Button14_Click"));
             Assert.Equal(0, z.dataGridView1.Rows.Count);
             Assert.Equal("0", z.total.Text);
             Assert.Equal("0", z.totalsemdesconto.Text);
@@ -150,10 +151,10 @@ namespace IxneMex.Tests
             new Class1().contazhu(false);
             Assert.Equal("95", z.total.Text);          // product's own 5 %
             z.dataGridView1.CurrentCell = Line(0)[2];
-            Loja.Call(z, "button2_Click", null, EventArgs.Empty);
+            Click(z, "button2_Click");
             var ed = (modificaquanti)Application.OpenForms["modificaquanti"];
             ed.textBox2.Text = "10";
-            Loja.Call(ed, "box_KeyUp", ed.textBox2, new KeyEventArgs(Keys.Return));
+            Call(ed, "box_KeyUp", ed.textBox2, new KeyEventArgs(Keys.Return));
             Assert.Equal("800", z.total.Text);         // 10 at the wholesale price 80
             Assert.Equal("20", Line(0)[4].Value.ToString());
         }
@@ -171,8 +172,8 @@ namespace IxneMex.Tests
             z.Show();
             z.checkjifen.Checked = false;
             z.checkVIPpro.Checked = true;
-            Loja.Field<Panel>(z, "panel1").Visible = true;
-            Loja.Call(z, "label12_Click", null, EventArgs.Empty);
+            Field<Panel>(z, "panel1").Visible = true;
+            Click(z, "label12_Click");
             Assert.False(z.checkBox1.Checked || z.checkVIPpro.Checked || z.checkjifen.Checked);
         }
 
@@ -186,7 +187,7 @@ namespace IxneMex.Tests
             var w = new Wait();
             w.Show();
             w.textBox2.Text = "mesa 3";
-            Loja.Call(w, "button1_Click", null, EventArgs.Empty);
+            Click(w, "button1_Click");
             Assert.Equal(0, z.dataGridView1.Rows.Count);
             Assert.Equal("0", z.total.Text);
             string num = z.label13.Text;
@@ -195,7 +196,7 @@ namespace IxneMex.Tests
             w = new Wait();
             w.Show();
             w.textBox1.Text = num;
-            Loja.Call(w, "button2_Click", null, EventArgs.Empty);
+            Click(w, "button2_Click");
             Application.DoEvents();
             Assert.Equal(1, z.dataGridView1.Rows.Count);
             Assert.Equal("2", Line(0)[2].Value.ToString());
@@ -217,14 +218,14 @@ namespace IxneMex.Tests
             z.dataGridView1.Rows.Add("projeto7", "Montagem", 1, 30, 0, 30, 30, 0, 0, 0, 0, 0, 0, 0, 30, 0, "", "unit");
             Application.DoEvents();
             // Stock 2 for 2 units and a project line: nothing is short, the payment window opens.
-            Assert.Equal(0, Loja.Boxes(() => z.button1_Click(null, EventArgs.Empty)));
+            Assert.Equal(0, Boxes(() => z.button1_Click(null, EventArgs.Empty)));
             Assert.NotNull(Application.OpenForms["recibo_print"]);
 
             // The warning on the payment window reaches the last line too.
             Class2.checkEstoque = false;
             z.checkEstoque.Checked = true;
             Scan("5602");
-            Loja.Boxes(() => z.button1_Click(null, EventArgs.Empty));
+            Boxes(() => z.button1_Click(null, EventArgs.Empty));
             var rp = (recibo_print)Application.OpenForms["recibo_print"];
             Assert.Contains("Pao", rp.txtAviso.Text);
             rp.Close();
@@ -272,7 +273,7 @@ namespace IxneMex.Tests
             try
             {
                 // No: only the product data is deleted; then an OK box says the download starts.
-                Assert.Equal(2, Loja.Boxes(() => Loja.Call(z, "更新本地数据ToolStripMenuItem_Click", null, EventArgs.Empty), DialogResult.No));
+                Assert.Equal(2, Boxes(() => Click(z, "更新本地数据ToolStripMenuItem_Click"), DialogResult.No));
                 var w = Stopwatch.StartNew();
                 while (z.Text == "" && w.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 Assert.Equal(ClassProTongbu.message, z.Text);
@@ -298,13 +299,13 @@ namespace IxneMex.Tests
             Scan("5601");
             Scan("5601");
             z.dataGridView1.CurrentCell = Line(0)[1];
-            Loja.Call(z, "dataGridView1_CellContentClick", z.dataGridView1, new DataGridViewCellEventArgs(1, 0));
+            Call(z, "dataGridView1_CellContentClick", z.dataGridView1, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("Agua 1.5L Estoque de Armazém: 40 Estoque de LOJA：2", z.Text);
             Assert.Equal(Color.DarkBlue, z.BackColor);
 
             Scan("5601");                               // 3 wanted, 2 in the shop
             z.dataGridView1.CurrentCell = Line(0)[1];
-            Loja.Call(z, "dataGridView1_CellContentClick", z.dataGridView1, new DataGridViewCellEventArgs(1, 0));
+            Call(z, "dataGridView1_CellContentClick", z.dataGridView1, new DataGridViewCellEventArgs(1, 0));
             Assert.Equal("Agua 1.5L Loja estoque: 2 escassez de inventário!", z.Text);
             Assert.Equal(Color.DarkMagenta, z.BackColor);
         }

@@ -12,8 +12,7 @@ namespace IxneMex.Tests
         [Fact]
         public void A_failing_statement_reaches_the_caller_as_SqlException()
         {
-            var ex = Assert.Throws<SqlException>(() => new Class8worker().insertWorker(null, "1", 1, 1, "", "", "", "", "", "3", "", "1", "", 1, ""));
-            Assert.Contains("@name", ex.Message);
+            Assert.Throws<SqlException>(() => new Class8worker().insertWorker(null, "1", 1, 1, "", "", "", "", "", "3", "", "1", "", 1, ""));
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,7 +34,7 @@ namespace IxneMex.Tests
             if (!f.Visible) f.Show();
             f.textBox1.Text = user;
             f.textBox2.Text = senha;
-            Call(f, "button1_Click", null, EventArgs.Empty);
+            Ui.Click(f, "button1_Click");
             return f;
         }
 
@@ -56,47 +54,8 @@ namespace IxneMex.Tests
             for (int i = 0; i < 3 && Application.OpenForms["zhu"] is zhu z; i++)
             {
                 if (Application.OpenForms["Form1"] == null) new Form1().Show();
-                Boxes(() => z.Close(), DialogResult.No);
+                Ui.Boxes(() => z.Close(), DialogResult.No);
             }
-        }
-
-        public static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        public static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
-        /// <summary>Runs a call that shows one message box and answers it with the given button.</summary>
-        public static void Answer(DialogResult answer, Action action)
-        {
-            Assert.Equal(1, Boxes(action, answer));
-        }
-
-        /// <summary>Runs a call, answering every message box it shows (the given button, else the first); returns how many.</summary>
-        public static int Boxes(Action action, DialogResult answer = DialogResult.OK)
-        {
-            int shown = 0;
-            var t = new Timer { Interval = 200 };
-            t.Tick += (s, e) =>
-            {
-                var boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList();
-                if (Form.ActiveForm != null && Form.ActiveForm.GetType().Name.Contains("MessageBox") && !boxes.Contains(Form.ActiveForm)) boxes.Add(Form.ActiveForm);
-                foreach (Form box in boxes)
-                {
-                    var buttons = box.Controls.OfType<Button>().ToList();
-                    Button b = buttons.FirstOrDefault(x => x.DialogResult == answer || x.Text.Replace("&", "") == answer.ToString()) ?? buttons.FirstOrDefault();
-                    if (b == null) continue;
-                    shown++;
-                    b.PerformClick();
-                }
-            };
-            t.Start();
-            try { action(); } finally { t.Stop(); t.Dispose(); }
-            return shown;
         }
     }
 
@@ -161,16 +120,16 @@ namespace IxneMex.Tests
 
             bool blocked = false;
             Class2.daypass = -7;
-            Loja.Answer(DialogResult.No, () => blocked = z.chaoqiTishi());
+            Ui.Answer(DialogResult.No, () => blocked = z.chaoqiTishi());
             Assert.True(blocked);
 
             Class2.daypass = -1;
-            Loja.Answer(DialogResult.No, () => blocked = z.chaoqiTishi());
+            Ui.Answer(DialogResult.No, () => blocked = z.chaoqiTishi());
             Assert.False(blocked);
 
             // A guarded action (product maintenance) stays closed when blocked.
             Class2.daypass = -30;
-            Loja.Answer(DialogResult.No, () => Loja.Call(z, "button4_Click", null, EventArgs.Empty));
+            Ui.Answer(DialogResult.No, () => Ui.Click(z, "button4_Click"));
             Assert.Null(Application.OpenForms["produto"]);
             Class2.daypass = 30;
         }

@@ -45,21 +45,33 @@ namespace IxneMex.Tests
 
         public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
 
-        /// <summary>Runs a call answering the message boxes it shows (a timer runs inside their modal loop); at least one.</summary>
+        /// <summary>Runs a call that shows at least one message box and answers it with the given button.</summary>
         public static void Answer(DialogResult answer, Action action)
         {
-            bool answered = false;
-            var t = new Timer { Interval = 100 };
+            Assert.NotEqual(0, Boxes(action, answer));
+        }
+
+        /// <summary>Runs a call, answering every message box it shows (the given button, else the first); returns how many.</summary>
+        public static int Boxes(Action action, DialogResult answer = DialogResult.OK)
+        {
+            int shown = 0;
+            var t = new Timer { Interval = 200 };
             t.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.GetType().Name.Contains("MessageBox"));
-                if (box == null) return;
-                answered = true;
-                box.DialogResult = answer;
+                var boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList();
+                if (Form.ActiveForm != null && Form.ActiveForm.GetType().Name.Contains("MessageBox") && !boxes.Contains(Form.ActiveForm)) boxes.Add(Form.ActiveForm);
+                foreach (Form box in boxes)
+                {
+                    var buttons = box.Controls.OfType<Button>().ToList();
+                    Button b = buttons.FirstOrDefault(x => x.DialogResult == answer || x.Text.Replace("&", "") == answer.ToString()) ?? buttons.FirstOrDefault();
+                    if (b == null) continue;
+                    shown++;
+                    b.PerformClick();
+                }
             };
             t.Start();
             try { action(); } finally { t.Stop(); t.Dispose(); }
-            Assert.True(answered);
+            return shown;
         }
     }
 }

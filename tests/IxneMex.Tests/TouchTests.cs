@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static IxneMex.Tests.Ui;
 
 namespace IxneMex.Tests
 {
@@ -66,10 +67,6 @@ namespace IxneMex.Tests
                 "values(1,@cod,@item,@preco,@tipo,0,1,@ic,@is,0,0,@g,100,1)",
                 "@cod", cod, "@item", item, "@preco", preco, "@tipo", tipo, "@ic", isentoCod, "@is", isentoCod == 0 ? 0 : 1, "@g", grosso);
         }
-
-        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-
-        static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
         static void Click(Control c) { typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty }); }
 
@@ -205,7 +202,7 @@ namespace IxneMex.Tests
                 new Class6().Insertshuju("1", "a5recibo", 0);
                 l6.entrega.Text = "3";
                 try { Call(l6, "button1_Click", null, EventArgs.Empty); }
-                catch (TargetInvocationException) { } // no PDF viewer to open the file with
+                catch (System.ComponentModel.Win32Exception) { } // no PDF viewer to open the file with
                 var rec = LocalRows("shuju1.db", "select caixa,pago from Recibo order by rowid desc limit 1");
                 Assert.Equal("Ana", rec[0][0]);
                 Assert.Equal(3.0, Convert.ToDouble(rec[0][1]));
