@@ -36,8 +36,9 @@ if [ ! -f "$c/efatura.pfx" ]; then
   openssl x509 -req -in "$c/e.csr" -CA "$c/ca.pem" -CAkey "$c/ca.key" -CAcreateserial -days 3650 \
     -extfile <(printf 'subjectAltName=DNS:services.efatura.cv\n') -out "$c/e.pem" 2>/dev/null
   openssl pkcs12 -export -legacy -in "$c/e.pem" -inkey "$c/e.key" -out "$c/efatura.pfx" -passout pass:efatura
-  cert-sync --user "$c/ca.pem" >/dev/null
 fi
+# On every start: Mono's user trust store may have been reset since the CA was made.
+cert-sync --user "$c/ca.pem" >/dev/null
 # The accountant portal (https://www.contabil-portal.example) answers on 127.0.0.2:443 with a certificate of the same CA.
 if [ ! -f "$c/portal.pfx" ]; then
   openssl req -newkey rsa:2048 -nodes -subj /CN=www.contabil-portal.example -keyout "$c/p.key" -out "$c/p.csr" 2>/dev/null
