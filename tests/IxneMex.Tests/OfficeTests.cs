@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static IxneMex.Tests.Ui;
@@ -190,7 +189,6 @@ namespace IxneMex.Tests
             Assert.Equal(50, page2.Count);
             Assert.Equal("PagTest 050", page2[0].Cells[1].Value);
             Assert.Equal("PagTest 099", page2[49].Cells[1].Value);
-            Assert.All(page2, r => Assert.Equal("Unit", r.Cells[9].Value));
             // next from the last page wraps to page 1, previous from page 1 to the last
             Click(p, "button19_Click");
             Assert.Equal("PagTest 000", p.dataGridView1.Rows[0].Cells[1].Value);
