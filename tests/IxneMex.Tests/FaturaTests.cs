@@ -149,7 +149,7 @@ namespace IxneMex.Tests
             grid.CurrentCell = grid.Rows[0].Cells[0];
             Ui.Call(p, "DataGridView1_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
             Assert.True(p.Controls.Find("btnemail", true)[0].Visible);
-            Assert.Equal(0, Loja.Boxes(() => Ui.Click(p, "button6_Click")));
+            Assert.Equal(0, Ui.Boxes(() => Ui.Click(p, "button6_Click")));
             Assert.Equal(pdf, Path.GetFullPath(((pdfView)Application.OpenForms["pdfView"]).filePath));
         }
     }

@@ -36,7 +36,8 @@ namespace IxneMex.Tests
             Dictionary<string, string> janela = Janelas.Split(' ').Select(p => p.Split('=')).ToDictionary(p => p[0], p => p[1]);
             var fields = typeof(zhu).GetFields(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             var falhas = new List<string>();
-            foreach (FieldInfo fi in fields.Where(f => f.FieldType == typeof(ToolStripMenuItem) || janela.ContainsKey(f.Name)))
+            // forceSync opens no window; its sync error box comes after an asynchronous host look-up (ProductSyncTests covers it)
+            foreach (FieldInfo fi in fields.Where(f => (f.FieldType == typeof(ToolStripMenuItem) && f.Name != "forceSyncToolStripMenuItem") || janela.ContainsKey(f.Name)))
             {
                 string nome = fi.Name.Replace("ToolStripMenuItem", "");
                 z.Show();
