@@ -185,15 +185,20 @@ CREATE TABLE dbo.talaoEnvia (
     nomeCliente nvarchar(200),
     ReasonTypeCode int,
     ReasonDescription nvarchar(500),
-    status int,
-    iscancela int
+    status int DEFAULT 0,
+    iscancela int DEFAULT 0
 );
 CREATE TABLE dbo.fapiao (
     id int IDENTITY(1,1) PRIMARY KEY,
     empresaid bigint,
-    jaenvia int,
+    fendianid int,
+    nfapiao nvarchar(50),
+    nrecibo nvarchar(80),
+    total float,
+    shijian datetime,
+    jaenvia int DEFAULT 0,
     IUD nvarchar(45),
-    status int
+    status int DEFAULT 0
 );
 CREATE TABLE dbo.reciboFapiao (
     nfapiao nvarchar(50),

@@ -1,7 +1,10 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.IO.Compression;
+using System.Xml;
 using QRCoder;
+using RestSharp;
 
 namespace IxneMex
 {
@@ -38,6 +41,7 @@ namespace IxneMex
                     LED = dr["LED"].ToString();
                     serie = dr["serie"].ToString();
                     isefatura = dr["isefatura"].ToString() == "1";
+                    Class2.talaoEnvia = isefatura;
                     reposi = dr["reposi"].ToString();
                     cerpath = dr["cerpath"].ToString();
                     cerpassword = dr["cerpassword"].ToString();
@@ -108,8 +112,84 @@ namespace IxneMex
         // IUD of a sales slip (document type 03), 45 characters with a 9-digit shop NIF.
         public string IUDgetTalao(string repositorio, string LEDx, string num, string year, string month, string day)
         {
-            string digits = repositorio + year.Substring(2, 2) + month + day + Class2.nifloja + LEDx.PadLeft(5, '0') + "03" + num.PadLeft(9, '0') + RandomDigits(10);
+            return IUDget("03", repositorio, LEDx, num, year, month, day);
+        }
+
+        // IUD of an e-document of type tipo ("02" invoice-receipt, "03" sales slip): CV + digits + Luhn digit.
+        public string IUDget(string tipo, string repositorio, string LEDx, string num, string year, string month, string day)
+        {
+            string digits = repositorio + year.Substring(2, 2) + month + day + Class2.nifloja + LEDx.PadLeft(5, '0') + tipo + num.PadLeft(9, '0') + RandomDigits(10);
             return "CV" + digits + GetLuhn(digits);
+        }
+
+        // A talão (TVE) of talaoEnvia: built from its sale's lines as Form17 builds e-documents, signed, sent.
+        public string enviaTalao(string talaoIUD, string num, string numrecibo, string nifCliente, string nomeCliente, string serie, string led)
+        {
+            Form17 f = new Form17();
+            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            {
+                cnn.Open();
+                f.detailShow(numrecibo, cnn);
+            }
+            f.createXMLFATURATEST(talaoIUD, num, Class2.nifloja, Class2.nameloja.Trim(), Class2.localloja.Trim(), Class2.movelloja.Trim(), Class2.emailloja.Trim(), nifCliente, nomeCliente, "CV", "", serie, led);
+            f.Dispose();
+            new ClassJiaMi().jiamiXML(cerpassword, cerpath, Directory.GetCurrentDirectory() + "/xml/" + talaoIUD + "/" + talaoIUD + ".xml", talaoIUD);
+            return enviaDfe(talaoIUD);
+        }
+
+        // Zips xml/<IUD> (the signed document) and posts it as Erecibo.xmlsaveAndSend does. Accepted: the
+        // talão or invoice of this IUD is marked sent and goes into the emission register, and "" is
+        // returned; otherwise the service's message ("sem resposta" when it can't be reached).
+        public string enviaDfe(string IUD)
+        {
+            string pt2 = Directory.GetCurrentDirectory() + "/zip/file.zip";
+            Directory.CreateDirectory(Directory.GetCurrentDirectory() + "/zip");
+            if (File.Exists(pt2)) File.Delete(pt2);
+            ZipFile.CreateFromDirectory(Directory.GetCurrentDirectory() + "/xml/" + IUD, pt2);
+            var client = new RestClient("https://services.efatura.cv/v1/dfe");
+            client.Timeout = -1;
+            var request = new RestRequest(Method.POST);
+            request.AddHeader("cv-ef-repository-code", reposi);
+            request.AddHeader("Accept", "application/xml");
+            request.AddHeader("Authorization", "Bearer " + tokenA);
+            request.AddFile("file", pt2);
+            IRestResponse response = client.Execute(request);
+            if (response.Content == "") return "sem resposta";
+            XmlDocument xd = new XmlDocument();
+            try
+            {
+                xd.LoadXml(response.Content);
+                if (xd.SelectSingleNode("Responses/Response").Attributes.GetNamedItem("Succeeded").Value != "true")
+                    return xd.SelectSingleNode("Responses/Response/Messages/Message/Description").InnerText;
+            }
+            catch
+            {
+                return response.Content;
+            }
+            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            {
+                cnn.Open();
+                SqlCommand cmd = new SqlCommand("update talaoEnvia set status=1 where talaoIUD=@IUD  update fapiao set jaenvia=1 where IUD=@IUD", cnn);
+                cmd.Parameters.AddWithValue("@IUD", IUD);
+                cmd.ExecuteNonQuery();
+            }
+            registaEmissao(IUD);
+            return "";
+        }
+
+        // The accepted document xml/<IUD>/<IUD>.xml into the emission register (ClassRecessao).
+        public void registaEmissao(string IUD)
+        {
+            XmlDocument d = new XmlDocument();
+            d.Load(Directory.GetCurrentDirectory() + "/xml/" + IUD + "/" + IUD + ".xml");
+            XmlNamespaceManager ns = new XmlNamespaceManager(d.NameTable);
+            ns.AddNamespace("cv", "urn:cv:efatura:xsd:v1.0");
+            XmlNode doc = d.DocumentElement.SelectSingleNode("*[1]");
+            Func<string, string> v = x => doc.SelectSingleNode(x, ns)?.InnerText ?? "0";
+            ClassRecessao cr = new ClassRecessao();
+            cr.creatEmissaotable();
+            cr.insertEmissao(doc.LocalName, d.DocumentElement.GetAttribute("DocumentTypeCode"), v("cv:DocumentNumber"), v("cv:Totals/cv:PayableAmount|cv:Payments/cv:Payment/cv:PaymentAmount"),
+                v("cv:Totals/cv:TaxTotalAmount"), IUD, v("cv:IssueDate"), v("cv:ReceiverParty/cv:Name"), v("cv:ReceiverParty/cv:TaxId"));
         }
 
         public string RandomDigits(int n)

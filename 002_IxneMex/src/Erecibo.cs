@@ -421,6 +421,7 @@ namespace IxneMex
 
                     }
                     this.Text = "you have send efatura sucesso!" + this.IUD;
+                    ce.registaEmissao(IUD);
                     string path = Path.Combine(Directory.GetCurrentDirectory(), "xml", IUD + ".PNG");
 
                     // The QR image is saved under xml using the IUD name. savepdfErecibo loads it

@@ -36,9 +36,10 @@ namespace IxneMex
 
                 writer.WriteAttributeString("Version", "1.0");
                 writer.WriteAttributeString("Id", iud);
-                writer.WriteAttributeString("DocumentTypeCode", "2");
+                // The document type is the one the IUD carries: 02 invoice-receipt, 03 sales slip (TVE).
+                writer.WriteAttributeString("DocumentTypeCode", int.Parse(iud.Substring(23, 2)).ToString());
 
-                writer.WriteStartElement("InvoiceReceipt");
+                writer.WriteStartElement(iud.Substring(23, 2) == "03" ? "SalesReceipt" : "InvoiceReceipt");
 
                 writer.WriteElementString("LedCode", LedCode);
                 writer.WriteElementString("Serie", Serie);
@@ -223,7 +224,7 @@ namespace IxneMex
                 writer.WriteElementString("PayableAmount", pago.Text);
                 writer.WriteEndElement();
 
-                // Closes InvoiceReceipt. Transmission and RepositoryCode are written as siblings
+                // Closes InvoiceReceipt (or SalesReceipt). Transmission and RepositoryCode are written as siblings
                 // of it under Dfe.
                 writer.WriteEndElement();
 

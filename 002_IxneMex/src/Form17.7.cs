@@ -26,6 +26,7 @@ namespace IxneMex
         private void button1_Click(object sender, EventArgs e)
         {
             button1.Enabled = false;
+            if (ClassEfatura.isefatura) { emiteEfatura(); return; }
             if (Class2.samenif) savepdfnoDesconto(); else savepdfTeuDiferenteNif();
         }
 
