@@ -19,6 +19,7 @@ namespace IxneMex
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.tabPage2 = new System.Windows.Forms.TabPage();
             this.button2 = new System.Windows.Forms.Button();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.tabControl1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.SuspendLayout();
@@ -39,6 +40,7 @@ namespace IxneMex
             // tabPage2
             // 
             this.tabPage2.Controls.Add(this.button2);
+            this.tabPage2.Controls.Add(this.dataGridView1);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Text = "Contabilidade";
             // 
@@ -49,6 +51,19 @@ namespace IxneMex
             this.button2.Size = new System.Drawing.Size(100, 30);
             this.button2.Text = "OK";
             this.button2.Click += new System.EventHandler(this.button2_Click);
+            // 
+            // dataGridView1: the unsent documents and the missing talão numbers
+            // 
+            this.dataGridView1.Location = new System.Drawing.Point(10, 50);
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.Size = new System.Drawing.Size(760, 400);
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.ReadOnly = true;
+            this.dataGridView1.Columns.Add("tipo", "Tipo");
+            this.dataGridView1.Columns.Add("num", "Nº");
+            this.dataGridView1.Columns.Add("IUD", "IUD");
+            this.dataGridView1.Columns.Add("data", "Data");
+            this.dataGridView1.Columns.Add("total", "Total");
             // 
             // Eventos
             // 
@@ -65,5 +80,6 @@ namespace IxneMex
         public System.Windows.Forms.TabPage tabPage1;
         public System.Windows.Forms.TabPage tabPage2;
         public System.Windows.Forms.Button button2;
+        public System.Windows.Forms.DataGridView dataGridView1;
     }
 }

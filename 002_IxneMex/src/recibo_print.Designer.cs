@@ -132,6 +132,7 @@ namespace IxneMex
             this.comboBox1.Location = new System.Drawing.Point(120, 162);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(200, 25);
+            this.comboBox1.TextChanged += new System.EventHandler(this.comboBox1_TextChanged);
             this.textBox2.Location = new System.Drawing.Point(120, 192);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(200, 25);

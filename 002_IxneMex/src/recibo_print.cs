@@ -574,6 +574,15 @@ namespace IxneMex
             }
         }
 
+        // ID holds the debt's customer: the sale's own (as Insertrecibo's kehuid), or the one picked by name in comboBox1.
+        private void comboBox1_TextChanged(object sender, EventArgs e)
+        {
+            ID.Text = f1.id.Text;
+            if (comboBox1.Text == f1.textBox4.Text) return;
+            ID.Text = "0";
+            foreach (DataRow r in Class4.kehuLocal(comboBox1.Text).Rows) if (r["name"].ToString() == comboBox1.Text) ID.Text = r["id"].ToString();
+        }
+
         /// <summary>
         /// Inserts one debt row with yifu fixed at 0. It uses the connectionx field, which the
         /// caller must have opened.
