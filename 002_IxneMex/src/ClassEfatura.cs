@@ -10,7 +10,8 @@ namespace IxneMex
 {
     /// <summary>
     /// E-fatura (Cabo Verde) settings of this shop (server tables efatura and fendian), document
-    /// numbers, IUDs with their Luhn digit, the QR picture and the signing certificate.
+    /// numbers, IUDs with their Luhn digit, the QR picture, the signing certificate and the sending of
+    /// e-documents (enviaDfe).
     /// </summary>
     public class ClassEfatura
     {
@@ -177,7 +178,8 @@ namespace IxneMex
             return "";
         }
 
-        // The accepted document xml/<IUD>/<IUD>.xml into the emission register (ClassRecessao).
+        // The accepted document xml/<IUD>/<IUD>.xml into the emission register (ClassRecessao); a receipt
+        // (Erecibo) has no Totals, its total is the amount paid.
         public void registaEmissao(string IUD)
         {
             XmlDocument d = new XmlDocument();

@@ -40,7 +40,8 @@ namespace IxneMex
                     while (dr.Read())
                     {
                         int num = Convert.ToInt32(dr[0]);
-                        for (int n = anterior + 1; anterior > 0 && n < num; n++) dataGridView1.Rows.Add(Class4.isZhongwen ? "TVE 遗失" : "TVE em falta", n, "", "", "");
+                        if (anterior > 0)
+                            for (int n = anterior + 1; n < num; n++) dataGridView1.Rows.Add(Class4.isZhongwen ? "TVE 遗失" : "TVE em falta", n, "", "", "");
                         anterior = num;
                     }
                 }
