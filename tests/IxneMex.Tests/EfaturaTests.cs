@@ -159,13 +159,24 @@ namespace IxneMex.Tests
         }
 
         [Fact]
-        public void Credit_sale_stores_the_sales_customer_in_the_debt()
+        public void Credit_sale_stores_the_sales_customer_and_its_erecibo_opens_with_the_customers_nif()
         {
-            recibo_print rp = Checkout("Joana", "7", 250);
+            TestDb.Exec("DELETE FROM KEHU; DELETE FROM deve");
+            TestDb.Exec("INSERT INTO KEHU(name,nif,empresaid) VALUES ('Joana','234567891',1)");
+            string id = TestDb.Scalar("SELECT id FROM KEHU WHERE name='Joana'").ToString();
+            recibo_print rp = Checkout("Joana", id, 250);
             rp.checkBox1.Checked = true;
             Class2.pospath = "";
             Pay(rp, "100");
-            Assert.Equal("7", TestDb.Scalar("SELECT clienteid FROM deve WHERE cliente='Joana' ORDER BY data DESC").ToString());
+            Assert.Equal(id, TestDb.Scalar("SELECT clienteid FROM deve WHERE cliente='Joana'").ToString());
+
+            Ui.Click(z, "develista欠账表ToolStripMenuItem_Click");
+            var deve = (Form5)Application.OpenForms["Form5"];
+            Ui.Click(deve, "button1_Click");
+            var er = (Erecibo)Application.OpenForms["Erecibo"];
+            Assert.Equal("234567891", er.nif.Text);
+            er.Close();
+            deve.Close();
         }
     }
 }
