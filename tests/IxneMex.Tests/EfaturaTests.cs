@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,8 +17,8 @@ namespace IxneMex.Tests
         public EfaturaTests()
         {
             TestEnv.Enter();
-            Static("StartEfatura");
-            Static("UseSigningCertificate");
+            InvoiceTests.StartEfatura();
+            InvoiceTests.UseSigningCertificate();
             Loja.Prepara();
             TestDb.Exec("UPDATE fendian SET LED='3', serie='A' WHERE fendianid=2");
             TestDb.Exec("UPDATE empresa SET nif='200000001', iva=15 WHERE empresaid=1");
@@ -32,16 +31,6 @@ namespace IxneMex.Tests
         }
 
         public void Dispose() { Loja.Fecha(); }
-
-        static object Static(string name)
-        {
-            return typeof(InvoiceTests).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-        }
-
-        static EfaturaStandIn.EfaturaServer Server()
-        {
-            return (EfaturaStandIn.EfaturaServer)typeof(InvoiceTests).GetField("efatura", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
 
         /// <summary>Form17 for receipt num of shop 2 (2 × 500 with IVA, one exempt 150), customer Ana Lopes, as recibo_print opens it after a sale.</summary>
         Form17 Invoice(string num)
@@ -90,10 +79,10 @@ namespace IxneMex.Tests
         [Fact]
         public void Unreachable_service_leaves_the_invoice_pending_and_closing_the_sale_window_uploads_it_then_closes()
         {
-            Server().Stop();
+            InvoiceTests.efatura.Stop();
             Form17 f;
             try { f = Invoice("2-" + Today + "-952"); Ui.Click(f, "button1_Click"); }
-            finally { Server().Start(443); }
+            finally { InvoiceTests.efatura.Start(443); }
             string iud = (string)TestDb.Scalar("SELECT IUD FROM fapiao WHERE nrecibo=@n AND jaenvia=0", "@n", "2-" + Today + "-952");
             Assert.Contains("pendente", f.Text);
             f.Close();

@@ -139,7 +139,7 @@ namespace IxneMex.Tests
         }
 
         /// <summary>A self-signed test certificate as the shop's e-Fatura signing key (legacy PKCS#12, which Mono reads).</summary>
-        static void UseSigningCertificate()
+        internal static void UseSigningCertificate()
         {
             Directory.CreateDirectory(Path.Combine(TestEnv.Dir, "cer"));
             if (!File.Exists(Path.Combine(TestEnv.Dir, "cer", "loja.pfx")))
@@ -152,10 +152,10 @@ namespace IxneMex.Tests
             ClassEfatura.cerBytes = File.ReadAllBytes(Path.Combine(TestEnv.Dir, "cer", "loja.pfx"));
         }
 
-        static EfaturaStandIn.EfaturaServer efatura;
+        internal static EfaturaStandIn.EfaturaServer efatura;
 
         /// <summary>The e-Fatura stand-in over HTTPS on 127.0.0.1:443 with a test CA; services.efatura.cv must resolve to 127.0.0.1 (hosts entry).</summary>
-        static void StartEfatura()
+        internal static void StartEfatura()
         {
             Assert.True(Dns.GetHostAddresses("services.efatura.cv").All(IPAddress.IsLoopback), "services.efatura.cv must be mapped to 127.0.0.1 (hosts entry), or the receipt would go to the real service");
             if (efatura != null) return;
