@@ -11,6 +11,7 @@ namespace IxneMex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(new Form1());
         }
     }
