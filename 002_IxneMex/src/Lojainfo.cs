@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -24,6 +25,13 @@ namespace IxneMex
         private void button1_Click(object sender, EventArgs e)
         {
             Class2.pospath = comboBox1.Text;
+            using (SQLiteConnection con = Class6.Open())
+            using (SQLiteCommand cmd = new SQLiteCommand("update style set pospath=@pospath", con))
+            {
+                cmd.Parameters.AddWithValue("@pospath", comboBox1.Text);
+                cmd.ExecuteNonQuery();
+            }
+            if (isfromlocalPrint && Application.OpenForms["L6"] is L6 l6) l6.pospath = comboBox1.Text;
             Close();
         }
     }
