@@ -252,6 +252,22 @@ CREATE TABLE dbo.produtoC (
     empresaid bigint,
     fendianid int
 );
+CREATE TABLE dbo.barcodes (
+    barcode nvarchar(50),
+    productID int,
+    quanti float,
+    empresaid bigint,
+    deleted int,
+    updated_at datetime
+);
+CREATE TABLE dbo.ProdutoSPU (
+    SPUID int IDENTITY(1,1) PRIMARY KEY,
+    cod nvarchar(50),
+    codRelativo nvarchar(50),
+    empresaid bigint,
+    deleted int,
+    updated_at datetime
+);
 CREATE TABLE dbo.estoquefendian (
     cod nvarchar(50),
     estoque float,

@@ -1,9 +1,9 @@
 // Stand-in for the product cloud API (a network service that can't be had here). Answers the two calls the program makes,
-// from the server tables the product sync copies (dbo.produto, dbo.produtoC), read through SqlClient:
+// from the server tables the product sync copies (dbo.produto, dbo.produtoC, dbo.barcodes, dbo.ProdutoSPU), read through SqlClient:
 //   GET /api/produto/changes?empresaid=&shujuku=&since=  -> {Products, StorePrices, Barcodes, ProdutoSPUs, LastSyncTime}
 //   GET /api/produto/version?empresaid=&shujuku=         -> {Version}
 // The version is the latest produto.updated_at of the company; "since" selects the products stamped after it (all when
-// empty) and the shop prices of those products. The server schema has no linked-barcode or SPU table: those lists are empty.
+// empty) and the shop prices of those products; linked barcodes and SPU links likewise by their own updated_at.
 // The same port serves the SignalR 2 hub the tills connect to (DataHub.cs).
 using System;
 using System.Collections.Generic;
@@ -120,36 +120,39 @@ namespace ProductCloudStandIn
         {
             DateTime desde;
             bool tudo = !DateTime.TryParse(since, CultureInfo.InvariantCulture, DateTimeStyles.None, out desde);
-            string filtro = tudo ? "" : " and produto.updated_at > @since";
-            var products = new List<Dictionary<string, object>>();
-            var prices = new List<Dictionary<string, object>>();
             string last = tudo ? "" : since;
             using (var cnn = Open(shujuku))
             {
-                var cmd = new SqlCommand("select id,cod,item,peso,preco,tipo,isento,isdesconto,desonto,empresaid,isvendegrosso,quantigrosso,precogrosso,m2,isprecoFix," +
-                    "isentoMotivoCod,jinjia,UOMBase,cor,size,label,isnull(deleted,0) deleted,updated_at from dbo.produto where empresaid=@empresaid" + filtro, cnn);
-                cmd.Parameters.AddWithValue("@empresaid", empresaid ?? "");
-                if (!tudo) cmd.Parameters.AddWithValue("@since", desde);
-                using (var dr = cmd.ExecuteReader())
-                {
-                    while (dr.Read())
-                    {
-                        var p = new Dictionary<string, object>();
-                        for (int i = 0; i < dr.FieldCount - 1; i++) p[dr.GetName(i)] = dr.IsDBNull(i) ? null : dr.GetValue(i);
-                        products.Add(p);
-                        string t = dr.IsDBNull(dr.FieldCount - 1) ? null : Text(dr.GetValue(dr.FieldCount - 1));
-                        if (t != null && string.CompareOrdinal(t, last) > 0) last = t;
-                    }
-                }
-                cmd = new SqlCommand("select produtoC.cod,produtoC.fendianid,produtoC.preco from dbo.produtoC inner join dbo.produto on produto.cod=produtoC.cod and produto.empresaid=produtoC.empresaid " +
-                    "where produtoC.empresaid=@empresaid" + filtro, cnn);
-                cmd.Parameters.AddWithValue("@empresaid", empresaid ?? "");
-                if (!tudo) cmd.Parameters.AddWithValue("@since", desde);
-                using (var dr = cmd.ExecuteReader())
-                    while (dr.Read())
-                        prices.Add(new Dictionary<string, object> { { "cod", dr["cod"] }, { "fendianid", dr["fendianid"] }, { "preco", dr["preco"] } });
+                var products = Rows(cnn, "select id,cod,item,peso,preco,tipo,isento,isdesconto,desonto,empresaid,isvendegrosso,quantigrosso,precogrosso,m2,isprecoFix," +
+                    "isentoMotivoCod,jinjia,UOMBase,cor,size,label,isnull(deleted,0) deleted,updated_at from dbo.produto where empresaid=@empresaid", empresaid, tudo, desde, ref last);
+                var prices = Rows(cnn, "select produtoC.cod,produtoC.fendianid,produtoC.preco,produto.updated_at from dbo.produtoC inner join dbo.produto on produto.cod=produtoC.cod " +
+                    "and produto.empresaid=produtoC.empresaid where produtoC.empresaid=@empresaid", empresaid, tudo, desde, ref last);
+                var barcodes = Rows(cnn, "select barcode,productID,quanti,isnull(deleted,0) deleted,updated_at from dbo.barcodes where empresaid=@empresaid", empresaid, tudo, desde, ref last);
+                var spus = Rows(cnn, "select SPUID,cod,codRelativo,isnull(deleted,0) deleted,updated_at from dbo.ProdutoSPU where empresaid=@empresaid", empresaid, tudo, desde, ref last);
+                return new { Products = products, StorePrices = prices, Barcodes = barcodes, ProdutoSPUs = spus, LastSyncTime = last };
             }
-            return new { Products = products, StorePrices = prices, Barcodes = new object[0], ProdutoSPUs = new object[0], LastSyncTime = last };
+        }
+
+        // The rows changed since "since" (all when tudo), each column by name; the latest updated_at goes to last.
+        static List<Dictionary<string, object>> Rows(SqlConnection cnn, string sql, string empresaid, bool tudo, DateTime desde, ref string last)
+        {
+            var rows = new List<Dictionary<string, object>>();
+            var cmd = new SqlCommand(sql + (tudo ? "" : " and updated_at > @since"), cnn);
+            cmd.Parameters.AddWithValue("@empresaid", empresaid ?? "");
+            if (!tudo) cmd.Parameters.AddWithValue("@since", desde);
+            using (var dr = cmd.ExecuteReader())
+            {
+                while (dr.Read())
+                {
+                    var r = new Dictionary<string, object>();
+                    for (int i = 0; i < dr.FieldCount; i++) r[dr.GetName(i)] = dr.IsDBNull(i) ? null : dr.GetValue(i);
+                    string t = Text(r["updated_at"]);
+                    r["updated_at"] = t;
+                    if (t != null && string.CompareOrdinal(t, last) > 0) last = t;
+                    rows.Add(r);
+                }
+            }
+            return rows;
         }
     }
 }

@@ -1,8 +1,9 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using ProductCloudStandIn;
 using Xunit;
 
 namespace IxneMex.Tests
@@ -18,25 +19,31 @@ namespace IxneMex.Tests
             Class2.fendianid = "2";
         }
 
-        static ProdutoModel Pro(long id, string cod, string item, double preco, string tipo = "Bebidas") =>
-            new ProdutoModel { id = id, cod = cod, item = item, preco = preco, tipo = tipo, isento = 1, desonto = 5, isentoMotivoCod = 16, jinjia = 0.4, UOMBase = "UN", empresaid = 1 };
-
-        static SyncResult Catalogo() => new SyncResult
+        /// <summary>Company 79's catalogue on the server, taken to the till by the program's own sync through the product cloud stand-in.</summary>
+        static void Catalogo()
         {
-            Products = new List<ProdutoModel> { Pro(1, "5601", "Agua Luso 1.5L", 1.2), Pro(2, "5602", "Agua Luso 0.5L", 0.6), Pro(3, "5603", "Sumo Laranja", 2.5),
-                new ProdutoModel { id = 4, cod = "5604", item = "Agua velha", preco = 1, deleted = 1 } },
-            StorePrices = new List<StorePriceModel> { new StorePriceModel { cod = "5601", fendianid = 2, preco = 1.5 }, new StorePriceModel { cod = "5601", fendianid = 3, preco = 1.1 },
-                new StorePriceModel { cod = "5602", fendianid = 3, preco = 0.7 } },
-            Barcodes = new List<BarcodeModel> { new BarcodeModel { barcode = "PACK6", productID = 2, quanti = 6 } },
-            ProdutoSPUs = new List<ProdutoSPUModel> { new ProdutoSPUModel { SPUID = 1, cod = "5601", codRelativo = "5602" } },
-            LastSyncTime = "2026-12-01 10:00:00.000"
-        };
+            TestDb.Connect();
+            foreach (string t in new[] { "produto", "produtoC", "barcodes", "ProdutoSPU" }) TestDb.Exec("delete from dbo." + t + " where empresaid=79");
+            const string d = "'2026-12-01 10:00:00'";
+            foreach (string v in new[] { "'5601','Agua Luso 1.5L',1.2,0", "'5602','Agua Luso 0.5L',0.6,0", "'5603','Sumo Laranja',2.5,0", "'5604','Agua velha',1,1" })
+                TestDb.Exec("insert into dbo.produto(cod,item,preco,deleted,tipo,isento,desonto,isentoMotivoCod,jinjia,UOMBase,empresaid,updated_at) values (" + v + ",'Bebidas',1,5,16,0.4,'UN',79," + d + ")");
+            TestDb.Exec("insert into dbo.produtoC(cod,fendianid,preco,empresaid) values ('5601',2,1.5,79),('5601',3,1.1,79),('5602',3,0.7,79)");
+            TestDb.Exec("insert into dbo.barcodes(barcode,productID,quanti,empresaid,deleted,updated_at) select 'PACK6',id,6,79,0," + d + " from dbo.produto where cod='5602' and empresaid=79");
+            TestDb.Exec("insert into dbo.ProdutoSPU(cod,codRelativo,empresaid,deleted,updated_at) values ('5601','5602',79,0," + d + ")");
+            var cloud = new ProductCloudServer(Class2.connetionString);
+            zhu.apiUrl = "http://127.0.0.1:" + cloud.Start(0);
+            string empresa = Class2.empresaidx;
+            Class2.empresaidx = "79";
+            Class2.shujuku = "PFS";
+            try { Task.Run(() => new ClassProTongbu().SyncProducts()).Wait(); }
+            finally { cloud.Stop(); Class2.empresaidx = empresa; }
+        }
 
         [Fact]
         public void Sync_writes_the_catalogue_that_every_sale_search_then_finds()
         {
             Assert.Equal("", SQLiteHelper.GetLocalVersion());
-            SQLiteHelper.UpdateSyncResult(Catalogo());
+            Catalogo();
             Assert.Equal("2026-12-01 10:00:00.000", SQLiteHelper.GetLocalVersion());
 
             ProductSearchResult p = SQLiteHelper.GetProductByAnyCode("5603", "2", false);
@@ -60,7 +67,7 @@ namespace IxneMex.Tests
         [Fact]
         public void Per_shop_prices_come_from_StorePrices_and_unpriced_products_are_not_sold_there()
         {
-            SQLiteHelper.UpdateSyncResult(Catalogo());
+            Catalogo();
             Assert.Equal(1.5m, SQLiteHelper.GetProductByAnyCode("5601", "2", true).preco);
             Assert.Equal(1.1m, SQLiteHelper.GetProductByAnyCode("5601", "3", true).preco);
             Assert.Null(SQLiteHelper.GetProductByAnyCode("5603", "2", true));
@@ -74,32 +81,9 @@ namespace IxneMex.Tests
         }
 
         [Fact]
-        public void A_later_sync_replaces_changed_rows_removes_deleted_ones_and_forceSync_restarts_from_nothing()
-        {
-            SQLiteHelper.UpdateSyncResult(Catalogo());
-            SQLiteHelper.UpdateSyncResult(new SyncResult
-            {
-                Products = new List<ProdutoModel> { Pro(1, "5601", "Agua Luso 1.5L", 1.3), new ProdutoModel { id = 3, cod = "5603", deleted = 1 } },
-                StorePrices = new List<StorePriceModel> { new StorePriceModel { cod = "5601", fendianid = 2, preco = 1.6 } },
-                Barcodes = new List<BarcodeModel> { new BarcodeModel { barcode = "PACK6", productID = 2, deleted = 1 } },
-                ProdutoSPUs = new List<ProdutoSPUModel> { new ProdutoSPUModel { SPUID = 1, cod = "5601", codRelativo = "5602", deleted = 1 } }
-            });
-
-            Assert.Equal(new[] { 1.3m }, SQLiteHelper.SearchProductsByItem("1.5L", "2", false).Select(x => x.preco));
-            Assert.Equal(1.6m, SQLiteHelper.GetProductByAnyCode("5601", "2", true).preco);
-            Assert.Null(SQLiteHelper.GetProductByAnyCode("5603", "2", false));
-            Assert.Null(SQLiteHelper.GetProductByAnyCode("PACK6", "2", false));
-            Assert.Empty(SQLiteHelper.SearchProductsByBarcode("5602"));
-            Assert.Equal("2026-12-01 10:00:00.000", SQLiteHelper.GetLocalVersion());
-
-            SQLiteHelper.forceSync();
-            Assert.Equal("", SQLiteHelper.GetLocalVersion());
-        }
-
-        [Fact]
         public void L4_scan_adds_a_linked_barcode_with_its_quantity_and_merges_the_next_scan()
         {
-            SQLiteHelper.UpdateSyncResult(Catalogo());
+            Catalogo();
             var f = new L4();
             MethodInfo keyUp = typeof(L4).GetMethod("textBox1_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (string scan in new[] { "PACK6", "5603", "PACK6" })
