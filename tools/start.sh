@@ -15,7 +15,6 @@ done
 mkdir -p "$work/shuju" "$work/sqldata" "$work/C:/Windows/Fonts" "$work/certs"
 [ -f "$work/path.txt" ] || printf '127.0.0.1\n%s\nsa\nsa\n' "$port" > "$work/path.txt"
 [ -f "$work/empresaid.txt" ] || echo 1 > "$work/empresaid.txt"
-[ -f "$work/pc.txt" ] || hostname > "$work/pc.txt"
 [ -f "$work/version.txt" ] || echo 1.0 > "$work/version.txt"
 # The PDFs load C:/Windows/Fonts/simfang.ttf and SimSun.TTF (relative paths on Linux): a font with Latin and CJK.
 font=/usr/share/fonts/opentype/ipafont-gothic/ipag.ttf

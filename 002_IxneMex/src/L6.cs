@@ -287,6 +287,7 @@ namespace IxneMex
             fendianid = int.Parse(f1.fendianid.Text);
             empresaid = long.Parse(Class2.empresaid());
             pospath = c4.getPrinterPosPath();
+            c4.LocalInfoEmpresa(Class2.samenif);
             txtNifloja.Text = Class4.Lojanif;
             txtLocal.Text = Class4.Lojalocal;
             quantiPrint.Text = c4.getNumprint().ToString();

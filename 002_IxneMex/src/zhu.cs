@@ -44,6 +44,11 @@ namespace IxneMex
             timer1.Enabled = true;
             timer1.Start();
 
+            cnnx = new SqlConnection(Class2.connetionString);
+            cnnx.Open();
+            jiluPC(cnnx);
+            cnnx.Close();
+
             // Shop info is loaded from the database only when Class2.samenif is false. With
             // samenif set, c7 keeps whatever it already held, and jifenbili below is read from
             // that.

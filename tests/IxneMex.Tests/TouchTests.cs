@@ -104,7 +104,7 @@ namespace IxneMex.Tests
 
                 Assert.Equal(0, l2.dataGridView1.Rows.Count);
                 Assert.Equal(0, l4.dataGridView1.Rows.Count);
-                var recibo = LocalRows("shuju1.db", "select num,pago,caixa,status,payway from Recibo where num like @n order by rowid desc", "@n", "PC1-1-" + DateTime.Now.ToString("yyyyMMdd") + "-%");
+                var recibo = LocalRows("shuju1.db", "select num,pago,caixa,status,payway from Recibo where num like @n order by rowid desc", "@n", Class2.MACaddress() + "-1-" + DateTime.Now.ToString("yyyyMMdd") + "-%");
                 string num = recibo[0][0].ToString();
                 Assert.Equal(13.0, Convert.ToDouble(recibo[0][1]));
                 Assert.Equal("Ana", recibo[0][2]);
