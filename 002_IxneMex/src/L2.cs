@@ -93,7 +93,7 @@ namespace IxneMex
             f.totaldesconto.Text = desconto.Text;
             f.txtCliente.Text = textBox4.Text;
             f.txtNif.Text = nif.Text;
-            if (id.Text != "") f.txtkehuid.Text = id.Text;
+            f.txtkehuid.Text = id.Text != "" ? id.Text : "0";
             f.Show();
             f.BringToFront();
             f.entrega.Focus();
