@@ -94,7 +94,7 @@ namespace IxneMex
                     return;
                 }
                 if (idp == 0)
-                    cmd.CommandText = "INSERT into produto(cod,item,preco,jinjia,estoque,tipo,isento,peso,empresaid,deleted,updated_at) VALUES(@cod,@item,@preco,@jinjia,@estoque,@tipo,@isento,@peso,@empresaid,0,GETDATE())";
+                    cmd.CommandText = "INSERT into produto(cod,item,preco,jinjia,estoque,tipo,isento,peso,empresaid,deleted,updated_at,isprecoFix,isentoMotivoCod) VALUES(@cod,@item,@preco,@jinjia,@estoque,@tipo,@isento,@peso,@empresaid,0,GETDATE(),0,0)";
                 else
                     cmd.CommandText = "Update produto set cod=@cod,item=@item,preco=@preco,jinjia=@jinjia,estoque=@estoque,tipo=@tipo,isento=@isento,peso=@peso,updated_at=GETDATE() where id=@id and empresaid=@empresaid";
                 cmd.Parameters.AddWithValue("@item", item.Text.Trim());
@@ -107,6 +107,7 @@ namespace IxneMex
                 cmd.ExecuteNonQuery();
             }
             this.Text = "Produto: " + item.Text.Trim() + " OK";
+            new ClassProTongbu().sendNewVersion();
             if (idp == 0) button13_Click(sender, e);
         }
 
