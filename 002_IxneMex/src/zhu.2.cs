@@ -549,12 +549,12 @@ namespace IxneMex
                     string point = reader[6].ToString();
                     string zheke = reader[7].ToString();
 
-                    label4.Text = "VIP";
                     textBox4.Text = field;
                     id.Text = filed1;
                     this.nif.Text = nif;
                     txtPoint.Text = point;
                     txtZheke.Text = zheke;
+                    label4.Text = "VIP";
 
                     // The connection is closed inside the reader loop because the method returns
                     // on the first matching row.
