@@ -10,6 +10,7 @@ namespace IxneMex
         public Solution()
         {
             InitializeComponent();
+            this.Load += (s, e) => cs.getSolution(listBox1);
             this.Activated += (s, e) => cs.getSolution(listBox1);
         }
 
