@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,7 +9,7 @@ using Xunit;
 
 namespace IxneMex.Tests
 {
-    public class LocalDataTests
+    public class LocalDataTests : IDisposable
     {
         public LocalDataTests()
         {
@@ -17,6 +18,13 @@ namespace IxneMex.Tests
             File.Delete(Path.Combine(TestEnv.Dir, "shuju", "shuju.db"));
             Class2.isjiageduli = false;
             Class2.fendianid = "2";
+        }
+
+        // The synced SPU link would send later scans of 5601/5602 through the SPU picker.
+        public void Dispose()
+        {
+            System.Data.SQLite.SQLiteConnection.ClearAllPools();
+            File.Delete(Path.Combine(TestEnv.Dir, "shuju", "shuju.db"));
         }
 
         /// <summary>Company 79's catalogue on the server, taken to the till by the program's own sync through the product cloud stand-in.</summary>
