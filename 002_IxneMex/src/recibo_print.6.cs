@@ -19,9 +19,9 @@ namespace IxneMex
         ClassRecibodetail cr = new ClassRecibodetail();
         ClassLocalRecibodetail clr = new ClassLocalRecibodetail();
         ClassExpiraPro cp = new ClassExpiraPro();
-        SqlConnection connectionx;
+        public SqlConnection connectionx;
         string empresaid = Class2.empresaid();
-        string num;
+        public string num;
         string numEtalao = "";
         string iudtalao = "";
         bool findChongfu;
