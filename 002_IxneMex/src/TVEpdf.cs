@@ -21,7 +21,7 @@ namespace IxneMex
 
         /// <summary>
         /// OK: with enough cash the sale of zhu's cart is stored as the payment window stores a
-        /// paid sale (recibo_print.Insertrecibo and detailrecibo), the A5 PDF is written in
+        /// paid sale (recibo_print.Insertrecibo and detailreciboCarrinho), the A5 PDF is written in
         /// Recibo/, zhu's cart is cleared and this window closes.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
@@ -52,15 +52,7 @@ namespace IxneMex
                 MessageBox.Show(Class4.isZhongwen ? "服务器紧张，请重试,或者切换到断网模式！" : "O servidor está ocupado, tente novamente ou usa modo off");
                 return;
             }
-            for (int i = f1.dataGridView1.Rows.Count - 1; i >= 0; i--)
-            {
-                DataGridViewCellCollection c = f1.dataGridView1.Rows[i].Cells;
-                string isentocod = "0"; try { isentocod = c[15].Value.ToString(); } catch { isentocod = "0"; }
-                string unidade = "Unidade/Cada"; try { unidade = c["unidade"].Value.ToString(); } catch { unidade = "Unidade/Cada"; }
-                if (string.IsNullOrWhiteSpace(unidade) == true) { unidade = "Unidade/Cada"; }
-                rp.detailrecibo(c[0].Value.ToString(), c[1].Value.ToString(), Math.Round(double.Parse(c[2].Value.ToString()), 3), double.Parse(c[5].Value.ToString()), datatime,
-                    double.Parse(c[3].Value.ToString()), Class2.fendianid, f1.fendian.Text, double.Parse(c[4].Value.ToString()), int.Parse(c[7].Value.ToString()), f1.operador.Text, isentocod, unidade);
-            }
+            rp.detailreciboCarrinho(datatime);
             rp.connectionx.Close();
             rp.Dispose();
             savepdf(rp.num, datatime, total, entrega1);

@@ -523,25 +523,7 @@ namespace IxneMex
             else
             {
 
-                int countx = f1.dataGridView1.Rows.Count;
-                for (int i = countx - 1; i >= 0; i--)
-                {
-                    string cod = f1.dataGridView1.Rows[i].Cells[0].Value.ToString();
-                    string item = f1.dataGridView1.Rows[i].Cells[1].Value.ToString();
-                    double quanti = System.Math.Round(double.Parse(f1.dataGridView1.Rows[i].Cells[2].Value.ToString()), 3);
-                    double yuanjia = double.Parse(f1.dataGridView1.Rows[i].Cells[5].Value.ToString());
-                    double preco = double.Parse(f1.dataGridView1.Rows[i].Cells[3].Value.ToString());
-                    double desconto = double.Parse(f1.dataGridView1.Rows[i].Cells[4].Value.ToString());
-                    int isento = int.Parse(f1.dataGridView1.Rows[i].Cells[7].Value.ToString());
-                    string isentocod = "0"; try { isentocod = f1.dataGridView1.Rows[i].Cells[15].Value.ToString(); } catch { isentocod = "0"; }
-                    string unidade = "Unidade/Cada"; try { unidade = f1.dataGridView1.Rows[i].Cells["unidade"].Value.ToString(); } catch { unidade = "Unidade/Cada"; }
-                    if (string.IsNullOrWhiteSpace(unidade) == true) { unidade = "Unidade/Cada"; }
-
-
-                    //insert detail line recibo
-                    detailrecibo(cod, item, quanti, yuanjia, datatime, preco, Class2.fendianid, f1.fendian.Text, desconto, isento, f1.operador.Text, isentocod, unidade);
-                    //end insert detail line
-                }
+                detailreciboCarrinho(datatime);
                 // The missing amount is stored as the absolute value of troco, so a negative
                 // change such as -30 is saved as 30 owed.
                 insertdeve(long.Parse(empresaid), Class2.fendianid, num, total, comboBox1.Text, textBox2.Text, ID.Text, double.Parse(entrega.Text), Math.Abs(double.Parse(troco.Text)), datatime, textBox1.Text, f1.operador.Text, "0", "0", payway.Text);
@@ -610,6 +592,30 @@ namespace IxneMex
             command.Parameters.AddWithValue("@fangshi", fangshi);
             command.ExecuteNonQuery();
             command.Dispose();
+        }
+
+        /// <summary>Every line of the sale window's cart into the receipt's detail (detailrecibo), last line first.</summary>
+        public void detailreciboCarrinho(string datatime)
+        {
+            int countx = f1.dataGridView1.Rows.Count;
+            for (int i = countx - 1; i >= 0; i--)
+            {
+                string cod = f1.dataGridView1.Rows[i].Cells[0].Value.ToString();
+                string item = f1.dataGridView1.Rows[i].Cells[1].Value.ToString();
+                double quanti = System.Math.Round(double.Parse(f1.dataGridView1.Rows[i].Cells[2].Value.ToString()), 3);
+                double yuanjia = double.Parse(f1.dataGridView1.Rows[i].Cells[5].Value.ToString());
+                double preco = double.Parse(f1.dataGridView1.Rows[i].Cells[3].Value.ToString());
+                double desconto = double.Parse(f1.dataGridView1.Rows[i].Cells[4].Value.ToString());
+                int isento = int.Parse(f1.dataGridView1.Rows[i].Cells[7].Value.ToString());
+                string isentocod = "0"; try { isentocod = f1.dataGridView1.Rows[i].Cells[15].Value.ToString(); } catch { isentocod = "0"; }
+                string unidade = "Unidade/Cada"; try { unidade = f1.dataGridView1.Rows[i].Cells["unidade"].Value.ToString(); } catch { unidade = "Unidade/Cada"; }
+                if (string.IsNullOrWhiteSpace(unidade) == true) { unidade = "Unidade/Cada"; }
+
+
+                //insert detail line recibo
+                detailrecibo(cod, item, quanti, yuanjia, datatime, preco, Class2.fendianid, f1.fendian.Text, desconto, isento, f1.operador.Text, isentocod, unidade);
+                //end insert detail line
+            }
         }
 
         /// <summary>
