@@ -64,13 +64,15 @@ namespace IxneMex
             }
         }
 
-        private void lista(DataGridView d, string sql, params string[] cols)
+        // The rows of sql into d: @empresaid is the company's, then the name/value pairs given.
+        internal static void lista(DataGridView d, string sql, string[] cols, params object[] nomeValor)
         {
             using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
             {
                 cnn.Open();
                 SqlCommand cmd = new SqlCommand(sql, cnn);
                 cmd.Parameters.AddWithValue("@empresaid", Class2.empresaid());
+                for (int i = 0; i + 1 < nomeValor.Length; i += 2) cmd.Parameters.AddWithValue((string)nomeValor[i], nomeValor[i + 1]);
                 using (SqlDataReader dr = cmd.ExecuteReader()) fill(d, dr, cols);
             }
         }
@@ -78,13 +80,13 @@ namespace IxneMex
         // Shops with their stock-independence flag.
         public void getFendianlistaD(DataGridView d)
         {
-            lista(d, "select fendian,fendianid,isnull(estoqueD,0) as estoqueD from fendian where empresaid=@empresaid", "fendian", "fendianid", "estoqueD");
+            lista(d, "select fendian,fendianid,isnull(estoqueD,0) as estoqueD from fendian where empresaid=@empresaid", new[] { "fendian", "fendianid", "estoqueD" });
         }
 
         // Shops with their price-independence flag, LED and series.
         public void getFendianlistaDULI(DataGridView d)
         {
-            lista(d, "select fendian,fendianid,isnull(isjiageDuli,0) as isjiageDuli,isnull(LED,'') as LED,isnull(serie,'') as serie from fendian where empresaid=@empresaid", "fendian", "fendianid", "isjiageDuli", "LED", "serie");
+            lista(d, "select fendian,fendianid,isnull(isjiageDuli,0) as isjiageDuli,isnull(LED,'') as LED,isnull(serie,'') as serie from fendian where empresaid=@empresaid", new[] { "fendian", "fendianid", "isjiageDuli", "LED", "serie" });
         }
 
         public void getselectrow(string fendianid, DataGridView d)

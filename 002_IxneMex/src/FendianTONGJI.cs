@@ -38,16 +38,8 @@ namespace IxneMex
             string linhas = "";
             foreach (string t in new[] { "recibodetail", "recibodetail2", "recibodetail3", "Lrecibodetail" })
                 linhas += (linhas == "" ? "" : " union all ") + "select cod,item,quanti from " + t + " where empresaid=@empresaid and fendianid=@fendianid and retorna=0 and shijian>=@shijian1 and shijian<@shijian2";
-            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
-            {
-                cnn.Open();
-                SqlCommand cmd = new SqlCommand("select x.cod,x.item,sum(x.quanti) as quanti,isnull(e.estoque,0) as estoque from (" + linhas + ") x left join estoquefendian e on e.cod=x.cod and e.fendianid=@fendianid and e.empresaid=@empresaid group by x.cod,x.item,e.estoque order by sum(x.quanti) desc", cnn);
-                cmd.Parameters.AddWithValue("@empresaid", Class2.empresaid());
-                cmd.Parameters.AddWithValue("@fendianid", fendianid ?? "");
-                cmd.Parameters.AddWithValue("@shijian1", dateTimePicker1.Value.ToString("yyyy-MM-dd"));
-                cmd.Parameters.AddWithValue("@shijian2", dateTimePicker2.Value.AddDays(1).ToString("yyyy-MM-dd"));
-                using (SqlDataReader dr = cmd.ExecuteReader()) Class7.fill(dataGridView2, dr, "cod", "item", "quanti", "estoque");
-            }
+            Class7.lista(dataGridView2, "select x.cod,x.item,sum(x.quanti) as quanti,isnull(e.estoque,0) as estoque from (" + linhas + ") x left join estoquefendian e on e.cod=x.cod and e.fendianid=@fendianid and e.empresaid=@empresaid group by x.cod,x.item,e.estoque order by sum(x.quanti) desc", new[] { "cod", "item", "quanti", "estoque" },
+                "@fendianid", fendianid ?? "", "@shijian1", dateTimePicker1.Value.ToString("yyyy-MM-dd"), "@shijian2", dateTimePicker2.Value.AddDays(1).ToString("yyyy-MM-dd"));
         }
     }
 }
