@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
-# Builds both projects and the tests, runs each test class in its own Mono process on a virtual display
-# (the windows keep static state), prints "N passed, N failed".
+# Builds both projects and the tests, runs each test class in its own Mono process (the windows keep static
+# state), all on one virtual display (a new one per class could race with the last one's shutdown),
+# prints "N passed, N failed".
+[ -n "$IXNEMEX_XVFB" ] || IXNEMEX_XVFB=1 exec xvfb-run -a bash "$0" "$@"
 cd "$(dirname "$0")/.."
 dotnet build -c Release 001_ClassLibrary1c/ClassLibrary1c.csproj -v q -nologo || exit 1
 dotnet build -c Release tests/IxneMex.Tests/IxneMex.Tests.csproj -v q -nologo || exit 1
@@ -14,7 +16,7 @@ results=$(mktemp -d)
 rc=0
 for f in tests/IxneMex.Tests/*Tests.cs; do
   c=$(basename "$f" .cs)
-  timeout 600 xvfb-run -a mono "$runner" "$out/IxneMex.Tests.dll" -noshadow -class "IxneMex.Tests.$c" -xml "$results/$c.xml" "$@" || rc=1
+  timeout 600 mono "$runner" "$out/IxneMex.Tests.dll" -noshadow -class "IxneMex.Tests.$c" -xml "$results/$c.xml" "$@" || rc=1
 done
 python3 - "$results" <<'PY'
 import sys, glob, xml.etree.ElementTree as E
