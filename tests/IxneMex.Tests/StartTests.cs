@@ -35,6 +35,14 @@ namespace IxneMex.Tests
             f.textBox1.Text = user;
             f.textBox2.Text = senha;
             Ui.Click(f, "button1_Click");
+            // zhu's one-shot startup (timer1's second tick, async: settings, hub connection) runs now, not
+            // during a later test step, where its pending continuation would leave xunit waiting for ever.
+            if (Application.OpenForms["zhu"] is zhu z && Ui.Field<Timer>(z, "timer1").Enabled)
+            {
+                while (Ui.Field<int>(z, "xxx") < 2) Ui.Call(z, "timer1_Tick", z, EventArgs.Empty);
+                var w = System.Diagnostics.Stopwatch.StartNew();
+                while (Ui.Field<Timer>(z, "timer1").Enabled && w.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            }
             return f;
         }
 
