@@ -62,13 +62,6 @@ namespace IxneMex.Tests
             portal.Start(IPAddress.Parse("127.0.0.2"), 443);
         }
 
-        /// <summary>Lets the window's awaited calls finish (message loop) until done or 10 s.</summary>
-        static void Pump(Func<bool> done)
-        {
-            var until = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-        }
-
         static string[] Emails(DataGridView g) { return g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Email"].Value.ToString()).ToArray(); }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Data.SQLite;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using ProductCloudStandIn;
@@ -274,8 +273,7 @@ namespace IxneMex.Tests
             {
                 // No: only the product data is deleted; then an OK box says the download starts.
                 Assert.Equal(2, Boxes(() => Click(z, "更新本地数据ToolStripMenuItem_Click"), DialogResult.No));
-                var w = Stopwatch.StartNew();
-                while (z.Text == "" && w.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Pump(() => z.Text != "", 20);
                 Assert.Equal(ClassProTongbu.message, z.Text);
             }
             finally

@@ -40,8 +40,7 @@ namespace IxneMex.Tests
             if (Application.OpenForms["zhu"] is zhu z && Ui.Field<Timer>(z, "timer1").Enabled)
             {
                 while (Ui.Field<int>(z, "xxx") < 2) Ui.Call(z, "timer1_Tick", z, EventArgs.Empty);
-                var w = System.Diagnostics.Stopwatch.StartNew();
-                while (Ui.Field<Timer>(z, "timer1").Enabled && w.ElapsedMilliseconds < 20000) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Ui.Pump(() => !Ui.Field<Timer>(z, "timer1").Enabled, 20);
             }
             return f;
         }

@@ -45,6 +45,13 @@ namespace IxneMex.Tests
 
         public static void Click(object o, string handler) { Call(o, handler, null, EventArgs.Empty); }
 
+        /// <summary>Lets awaited calls finish (message loop) until done or the given seconds pass.</summary>
+        public static void Pump(Func<bool> done, int seconds = 10)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+        }
+
         /// <summary>Runs a call that shows at least one message box and answers it with the given button.</summary>
         public static void Answer(DialogResult answer, Action action)
         {

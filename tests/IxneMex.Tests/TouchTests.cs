@@ -238,8 +238,7 @@ namespace IxneMex.Tests
                 Assert.Equal("22", Field<Label>(res, "total").Text);
 
                 var pl = new Piliang(); pl.Show();
-                var until = DateTime.Now.AddSeconds(10);
-                while (pl.dataGridView1.Rows.Count == 0 && DateTime.Now < until) Application.DoEvents();
+                Pump(() => pl.dataGridView1.Rows.Count > 0);
                 DataGridViewRow row = pl.dataGridView1.Rows.Cast<DataGridViewRow>().First(r => r.Cells["cod"].Value.ToString() == "RS-1");
                 pl.dataGridView1.CurrentCell = row.Cells["cor"];
                 Call(pl, "dataGridView1_CellClick", pl.dataGridView1, new DataGridViewCellEventArgs(row.Cells["cor"].ColumnIndex, row.Index));
