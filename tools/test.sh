@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Builds both projects and the tests, runs each test class in its own Mono process (the windows keep static
-# state), all on one virtual display (a new one per class could race with the last one's shutdown),
+# state), all on one virtual display (a new one per class could race with the last one's shutdown) that
+# does not reset when a class's process leaves it (-noreset: a class connecting during the reset was refused),
 # prints "N passed, N failed".
-[ -n "$IXNEMEX_XVFB" ] || IXNEMEX_XVFB=1 exec xvfb-run -a bash "$0" "$@"
+[ -n "$IXNEMEX_XVFB" ] || IXNEMEX_XVFB=1 exec xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" bash "$0" "$@"
 cd "$(dirname "$0")/.."
 dotnet build -c Release 001_ClassLibrary1c/ClassLibrary1c.csproj -v q -nologo || exit 1
 dotnet build -c Release tests/IxneMex.Tests/IxneMex.Tests.csproj -v q -nologo || exit 1
