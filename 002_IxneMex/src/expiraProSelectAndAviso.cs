@@ -25,7 +25,7 @@ namespace IxneMex
             zhu f1 = (zhu)Application.OpenForms["zhu"];
             foreach (DataGridViewRow r in f1.dataGridView1.Rows)
             {
-                if (r.Cells["cod"].Value != null && r.Cells["cod"].Value.ToString() == cod && r.Cells["pihao"].Value == null)
+                if (r.Cells["cod"].Value != null && r.Cells["cod"].Value.ToString() == cod && Convert.ToString(r.Cells["pihao"].Value) == "")
                 {
                     r.Cells["pihao"].Value = pihao;
                 }

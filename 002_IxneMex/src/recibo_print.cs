@@ -108,7 +108,7 @@ namespace IxneMex
 
                     if (Class2.checkExpira)
                     {
-                        if (f1.dataGridView1.Rows[i].Cells["pihao"].Value == null)
+                        if (Convert.ToString(f1.dataGridView1.Rows[i].Cells["pihao"].Value) == "")
                         {
                             //如果产品不应该有碑号，则可以跳过这一部分
                         }

@@ -978,7 +978,7 @@ namespace IxneMex
                     {
                         string codnum = dataGridView1.Rows[i].Cells["cod"].Value.ToString();
                         //判断有没有选择批号，如果已经选择批号，则无需弹出
-                        if (dataGridView1.Rows[i].Cells["pihao"].Value == null)
+                        if (Convert.ToString(dataGridView1.Rows[i].Cells["pihao"].Value) == "")
                         { 
                         expiraProSelectAndAviso expiraProSelectAndAviso = new expiraProSelectAndAviso();
                         cc.ShowexpiraProWithCod(cnn, expiraProSelectAndAviso.dataGridView1, codnum);

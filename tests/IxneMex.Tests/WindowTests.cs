@@ -194,19 +194,41 @@ namespace IxneMex.Tests
         }
 
         [Fact]
-        public void Ok_print_asks_for_a_batch_and_the_double_clicked_one_goes_into_the_cart()
+        public void Ok_print_asks_for_a_batch_for_scanned_lines_and_the_sale_takes_the_picked_one_off_its_stock()
         {
             TestDb.Exec("DELETE FROM expirapro WHERE cod='EX1'");
             TestDb.Exec("INSERT INTO expirapro(cod,estoque,empresaid,fendianid,pihao,validade) VALUES ('EX1',5,1,2,'L-OLD','2026-12-20'), ('EX1',3,1,2,'L-NEW','2027-03-01')");
-            z.dataGridView1.Rows.Add("EX1", "Iogurte", 1, 50, 0, 50, 50, 0, 0, 0, 0, 0, 0, 0, 0, 0, null, "unit");
-            z.total.Text = "50";
+            using (var con = new SQLiteConnection(SQLiteHelper.ConnectionString))
+            {
+                con.Open();
+                new SQLiteCommand("DELETE FROM Produto WHERE cod IN ('EX1','EX2'); INSERT INTO Produto(cod,item,preco,tipo,isento,jinjia,isdesconto,desconto,isvendegrosso,quantigrosso,precogrosso,isentoMotivoCod,UOMBase) VALUES " +
+                    "('EX1','Iogurte',50,'',0,0,0,0,0,0,0,0,'unit'), ('EX2','Agua',80,'',0,0,0,0,0,0,0,0,'unit')", con).ExecuteNonQuery();
+            }
+            foreach (string cod in new[] { "EX1", "EX2" })
+            {
+                z.textBox1.Text = cod;
+                z.textBox1_KeyUp(z.textBox1, new KeyEventArgs(Keys.Return));
+                Application.DoEvents();
+            }
             Class2.checkExpira = true;
-            try { Ui.Click(z, "button1_Click"); } finally { Class2.checkExpira = false; }
-            Assert.Null(Application.OpenForms["recibo_print"]);
-            var w = (expiraProSelectAndAviso)Application.OpenForms["expiraProSelectAndAviso"];
-            Ui.Call(w, "dataGridView1_CellDoubleClick", w.dataGridView1, new DataGridViewCellEventArgs(0, 1));
-            Assert.Equal("L-NEW", z.dataGridView1.Rows[0].Cells["pihao"].Value);
-            Assert.Null(Application.OpenForms["expiraProSelectAndAviso"]);
+            Class2.PiaojuMoshi = "english"; Class2.pospath = "POSW"; Class2.QuantiPrintPos = 1; Class2.openDrawer = false; Class2.yuyin = false; Class6.jiezhangprint = false;
+            try
+            {
+                Ui.Click(z, "button1_Click");
+                Assert.Null(Application.OpenForms["recibo_print"]);
+                var w = (expiraProSelectAndAviso)Application.OpenForms["expiraProSelectAndAviso"];
+                Ui.Call(w, "dataGridView1_CellDoubleClick", w.dataGridView1, new DataGridViewCellEventArgs(0, 1));
+                Assert.Equal("L-NEW|", z.dataGridView1.Rows[0].Cells["pihao"].Value + "|" + z.dataGridView1.Rows[1].Cells["pihao"].Value);
+
+                Ui.Click(z, "button1_Click");
+                Assert.Null(Application.OpenForms["expiraProSelectAndAviso"]);
+                recibo_print rp = (recibo_print)Application.OpenForms["recibo_print"];
+                rp.entrega.Text = "200";
+                Ui.Click(rp, "button1_Click");
+            }
+            finally { Class2.checkExpira = false; }
+            Assert.Equal(2.0, Convert.ToDouble(One("SELECT estoque FROM expirapro WHERE cod='EX1' AND pihao='L-NEW'")));
+            Assert.Equal(5.0, Convert.ToDouble(One("SELECT estoque FROM expirapro WHERE cod='EX1' AND pihao='L-OLD'")));
         }
 
         [Fact]
