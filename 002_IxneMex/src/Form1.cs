@@ -68,10 +68,17 @@ namespace IxneMex
                         textBox2.Focus();
                         return;
                     }
-                    cmd = new SqlCommand("SELECT fendian from dbo.fendian where empresaid=@empresaid and fendianid=@fendianid", cnn);
+                    cmd = new SqlCommand("SELECT fendian,isnull(isjiageDuli,0) from dbo.fendian where empresaid=@empresaid and fendianid=@fendianid", cnn);
                     cmd.Parameters.AddWithValue("@empresaid", empresaid);
                     cmd.Parameters.AddWithValue("@fendianid", fendianid);
-                    fendian = Convert.ToString(cmd.ExecuteScalar());
+                    using (SqlDataReader r = cmd.ExecuteReader())
+                    {
+                        if (r.Read())
+                        {
+                            fendian = r[0].ToString();
+                            Class2.isjiageduli = Convert.ToInt32(r[1]) == 1;
+                        }
+                    }
                     cmd = new SqlCommand("SELECT empresa,daoqi,isnull(nif,'') as nif,isnull(local,'') as local,isnull(tel,'') as tel,isnull(movel,'') as movel,isnull(email,'') as email,isnull(iva,0) as iva from dbo.empresa where empresaid=@empresaid", cnn);
                     cmd.Parameters.AddWithValue("@empresaid", empresaid);
                     using (SqlDataReader r = cmd.ExecuteReader())

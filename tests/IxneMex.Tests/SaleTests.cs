@@ -11,7 +11,7 @@ namespace IxneMex.Tests
     /// <summary>The sale jobs of the sale window zhu, through its own handlers on a hidden window.</summary>
     public class SaleTests : IDisposable
     {
-        readonly zhu z;
+        zhu z;
 
         public SaleTests()
         {
@@ -55,6 +55,23 @@ namespace IxneMex.Tests
             Assert.Equal("20", z.desconto.Text);
             Assert.Equal("240", z.total.Text);
             Assert.Equal("5", z.totalp.Text);
+        }
+
+        [Fact]
+        public void A_shop_with_its_own_prices_sells_at_its_shop_price_after_a_new_login()
+        {
+            TestDb.Exec("UPDATE fendian SET isjiageDuli=1 WHERE fendianid=2");
+            using (var con = new SQLiteConnection(SQLiteHelper.ConnectionString))
+            {
+                con.Open();
+                new SQLiteCommand("DELETE FROM StorePrices; INSERT INTO StorePrices(cod,preco,fendianid) VALUES ('5601',65,2)", con).ExecuteNonQuery();
+            }
+            Loja.Fecha();
+            Loja.Login("ana", "1234");
+            z = (zhu)Application.OpenForms["zhu"];
+            z.Hide();
+            Scan("5601");
+            Assert.Equal("65", z.total.Text);
         }
 
         [Fact]
