@@ -40,7 +40,7 @@ namespace IxneMex
                 {
                     if (!dr.Read()) return;
                     LED = dr["LED"].ToString();
-                    serie = dr["serie"].ToString();
+                    serie = Class2.LojaSerie = dr["serie"].ToString();
                     isefatura = dr["isefatura"].ToString() == "1";
                     Class2.talaoEnvia = isefatura;
                     reposi = dr["reposi"].ToString();
