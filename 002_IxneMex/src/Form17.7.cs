@@ -78,9 +78,9 @@ namespace IxneMex
         }
 
         /// <summary>Enter in nrecibo loads that receipt as the payment window hands a paid sale over (recibo_print).</summary>
-        private void nrecibo_KeyUp(object sender, KeyEventArgs e)
+        private void nrecibo_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyCode != Keys.Enter) return;
+            if (e.KeyChar != (char)Keys.Enter) return;
             string num = nrecibo.Text.Trim();
             using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
             {

@@ -146,7 +146,7 @@ namespace IxneMex
             // nrecibo: a receipt number typed here and Enter loads that receipt
             this.nrecibo.Dock = System.Windows.Forms.DockStyle.Top;
             this.nrecibo.Name = "nrecibo";
-            this.nrecibo.KeyUp += new System.Windows.Forms.KeyEventHandler(this.nrecibo_KeyUp);
+            this.nrecibo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.nrecibo_KeyPress);
             this.checkTALAO.Location = new System.Drawing.Point(270, 38);
             this.checkTALAO.Size = new System.Drawing.Size(100, 24);
             this.checkTALAO.Name = "checkTALAO";

@@ -111,12 +111,12 @@ namespace IxneMex.Tests
             Assert.False(f.panel5.Visible);
 
             f.nrecibo.Text = num + "9";
-            Ui.Answer(DialogResult.OK, () => Ui.Call(f, "nrecibo_KeyUp", f.nrecibo, new KeyEventArgs(Keys.Enter)));
+            Ui.Answer(DialogResult.OK, () => Ui.Call(f, "nrecibo_KeyPress", f.nrecibo, new KeyPressEventArgs((char)Keys.Enter)));
             Assert.Equal(0, f.dataGridView1.Rows.Count);
             Assert.False(f.button1.Enabled);
 
             f.nrecibo.Text = num;
-            Ui.Call(f, "nrecibo_KeyUp", f.nrecibo, new KeyEventArgs(Keys.Enter));
+            Ui.Call(f, "nrecibo_KeyPress", f.nrecibo, new KeyPressEventArgs((char)Keys.Enter));
             Assert.Equal(new[] { "Arroz 5kg", "Livro escolar" }, f.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()).OrderBy(s => s));
             Assert.Equal("1150", f.pago.Text);
             Assert.Equal("7", f.kehuid.Text);
