@@ -18,11 +18,12 @@ namespace IxneMex
         public IHubProxy _hubProxy;
         public event Action<string> OnProductVersionChanged;
 
-        /// <summary>Connects with the till's ids in the query string; a hub that cannot be reached is only written to the console.</summary>
+        /// <summary>Connects with the till's ids in the query string, in place of an earlier connection; a hub that cannot be reached is only written to the console.</summary>
         public async Task ConnectAsync(string url, string empresaid, string caixaid, string caixa)
         {
             try
             {
+                Stop();
                 connection = new HubConnection(url, new Dictionary<string, string> { { "empresaid", (empresaid ?? "").Trim() }, { "caixaid", caixaid ?? "" }, { "caixa", caixa ?? "" } });
                 _hubProxy = connection.CreateHubProxy("DataHub");
                 _hubProxy.On<string, string, string>("ReceiveDataUpdate", (entity, action, version) =>

@@ -658,6 +658,7 @@ namespace IxneMex
         /// </summary>
         private void zhu_FormClosed(object sender, FormClosedEventArgs e)
         {
+            SignalRService.Instance.OnProductVersionChanged -= HandleProductUpdate;
             if (uprade2)
             {
 
