@@ -278,8 +278,8 @@ namespace IxneMex
             SqlCommand companycommand;
             if (byreporte)
             {
-                // This open-report shop query has no empresaid filter, unlike the date-range one.
-                companycommand = new SqlCommand("SELECT sum(d1) from  (SELECT count(*) as d1 from dbo.recibo  where  fendianid=@fendianid and retorna=0  and  jaReporte IS  NULL     union all    SELECT count(*) as d1 from dbo.Lrecibo where  fendianid=@fendianid  and retorna=0 and  jaReporte IS  NULL ) as t1", cnn);
+                // This open-report shop query filters by empresaid, like the date-range one.
+                companycommand = new SqlCommand("SELECT sum(d1) from  (SELECT count(*) as d1 from dbo.recibo  where empresaid=@empresaid and fendianid=@fendianid and retorna=0  and  jaReporte IS  NULL     union all    SELECT count(*) as d1 from dbo.Lrecibo where empresaid=@empresaid and fendianid=@fendianid  and retorna=0 and  jaReporte IS  NULL ) as t1", cnn);
                 if (byempresa)
                 {
                     companycommand = new SqlCommand("SELECT sum(d1) from  (SELECT count(*) as d1 from dbo.recibo  where empresaid=@empresaid and retorna=0    and  jaReporte IS  NULL     union all    SELECT count(*) as d1 from dbo.Lrecibo where empresaid=@empresaid and retorna=0   and  jaReporte IS  NULL ) as t1", cnn);

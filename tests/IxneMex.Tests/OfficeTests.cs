@@ -101,6 +101,7 @@ namespace IxneMex.Tests
             f.checkBox2.Checked = true;
             string[] t = Totals(f);
             Assert.Equal("Recibos=22/47", t[0]);
+            Assert.Equal("Quantidade=3/", t[1]);
             Assert.Equal("Retorna=5/8", t[3]);
             f.Close();
         }
