@@ -504,6 +504,7 @@ namespace IxneMex
 
                     RSACryptoServiceProvider sha256Capable = new RSACryptoServiceProvider(cspParams);
                     sha256Capable.ImportParameters(keyParams);
+                    sha256Capable.PersistKeyInCsp = false;
 
                     return sha256Capable;
                 }
@@ -528,6 +529,7 @@ namespace IxneMex
 
                     RSACryptoServiceProvider sha256Capable = new RSACryptoServiceProvider(cspParams);
                     sha256Capable.ImportParameters(keyParams);
+                    sha256Capable.PersistKeyInCsp = false;
 
                     return sha256Capable;
                 }
