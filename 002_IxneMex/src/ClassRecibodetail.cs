@@ -200,8 +200,7 @@ namespace IxneMex
             {
                 sqlCommand.Parameters.AddWithValue("@empresaid", Class2.empresaidx);
                 sqlCommand.Parameters.AddWithValue("@num", nrecibo);
-                IDataReader dr = sqlCommand.ExecuteReader();
-
+                using (IDataReader dr = sqlCommand.ExecuteReader())
                 while (dr.Read())
                 {
                     string item = dr["item"].ToString();
