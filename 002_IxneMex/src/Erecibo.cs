@@ -818,7 +818,7 @@ namespace IxneMex
                 writer.WriteString(IUDold);
                 writer.WriteEndElement();
                 // The reference amount is the full invoice total, while the payment amount below
-                // is the sum handed over now.
+                // is the sum paid now.
                 writer.WriteElementString("PaymentAmount", txtTotal.Text);
                 writer.WriteEndElement();
                 writer.WriteEndElement();
@@ -837,7 +837,7 @@ namespace IxneMex
                 }
                 writer.WriteElementString("PaymentDate", PaymentDate);
 
-                writer.WriteElementString("PaymentAmount", txtEntrega.Text);
+                writer.WriteElementString("PaymentAmount", trocox < 0 ? txtEntrega.Text : txtDeve.Text);
 
                 writer.WriteStartElement("PayeeFinancialAccount");
                 writer.WriteElementString("NIB", NIB);

@@ -171,14 +171,17 @@ namespace IxneMex.Tests
             efatura.Start(443);
         }
 
-        [Fact]
-        public void Erecibo_sends_the_signed_receipt_records_the_partial_payment_and_writes_its_pdf()
+        [Theory]
+        [InlineData("600", "-400", 600.0, 400.0, 0)]
+        [InlineData("10000", "9000", 1000.0, 0.0, 1)]
+        public void Erecibo_sends_the_signed_receipt_records_the_payment_and_writes_its_pdf(string handed, string troco, double paid, double owed, int settled)
         {
             StartEfatura();
             zhu z = Zhu();
             string talao = "1-" + Today + "-903";
             string fatIUD = "CV1" + DateTime.Now.ToString("yyMMdd") + "200000001000030200000001212345678903";
             TestDb.Exec("delete from deve where nrecibo=@n", "@n", talao);
+            TestDb.Exec("delete from reciboFapiao where fapiaoIUD=@i", "@i", fatIUD);
             Class2.pdfprinter = "PDF-test";
             var er = new Erecibo();
             er.Show();
@@ -188,8 +191,9 @@ namespace IxneMex.Tests
             er.txtTotal.Text = "1000"; er.txtDeve.Text = "1000";
             er.cliente.Text = "Ana Lopes"; er.nif.Text = "123456789"; er.tel.Text = "9912345"; er.kehuid.Text = "3";
             var entrega = (TextBox)er.Controls.Find("txtEntrega", true)[0];
-            entrega.Text = "600";
-            Assert.Equal("-400", er.txtTroco.Text);
+            // typed key by key: at the debt the percentage box goes to 100 and sets the debt, a further key keeps it
+            for (int k = 1; k <= handed.Length; k++) entrega.Text = handed.Substring(0, k);
+            Assert.Equal(troco, er.txtTroco.Text);
             er.trocox = int.Parse(er.txtTroco.Text);
             typeof(Erecibo).GetField("nfatura", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(er, er.txtNfatura.Text);
             typeof(Erecibo).GetField("IudRe", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(er, er.txtIUDrefencia.Text);
@@ -197,18 +201,20 @@ namespace IxneMex.Tests
 
             Assert.True(er.IsDisposed, er.Text);
             object[] deve = TestDb.Rows("select pago,falta,yifu,faturaIUD,nfatura,fangshi from deve where nrecibo=@n", "@n", talao).Single();
-            Assert.Equal(600.0, Convert.ToDouble(deve[0]));
-            Assert.Equal(400.0, Convert.ToDouble(deve[1]));
-            Assert.Equal(0, Convert.ToInt32(deve[2]));
+            Assert.Equal(paid, Convert.ToDouble(deve[0]));
+            Assert.Equal(owed, Convert.ToDouble(deve[1]));
+            Assert.Equal(settled, Convert.ToInt32(deve[2]));
             Assert.Equal(fatIUD, deve[3]);
             object[] rf = TestDb.Rows("select recibofapiaoIUD,total,nfapiao from reciboFapiao where fapiaoIUD=@i", "@i", fatIUD).Single();
             string iud = (string)rf[0];
             Assert.Equal(45, iud.Length);
-            Assert.Equal(600.0, Convert.ToDouble(rf[1]));
+            Assert.Equal(paid, Convert.ToDouble(rf[1]));
             var doc = new XmlDocument { PreserveWhitespace = true };
             using (var zip = ZipFile.OpenRead(Path.Combine(TestEnv.Dir, "zip", "file.zip"))) using (var s = zip.Entries.Single().Open()) doc.Load(s);
             Assert.Equal(iud, doc.DocumentElement.GetAttribute("Id"));
             Assert.True(Verifies(doc));
+            // the payment is what was paid, never the change handed back
+            Assert.Equal(paid, double.Parse(doc.SelectSingleNode("//*[local-name()='Payment']/*[local-name()='PaymentAmount']").InnerText));
             string text = PdfText(Path.Combine(TestEnv.Dir, "Recibo", "Recibo(" + iud + ").pdf"));
             if (text != null) Assert.Contains(iud, text);
             foreach (Form open in Application.OpenForms.Cast<Form>().Where(o => o is pdfView).ToList()) open.Close();
