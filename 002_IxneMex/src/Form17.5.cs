@@ -37,6 +37,10 @@ namespace IxneMex
             fname = fname.Replace("/", "");
             fname = fname.Replace("|", "");
             fname = fname.Replace("'", "");
+            fname = fname.Replace(":", "");
+            fname = fname.Replace("?", "");
+            fname = fname.Replace("*", "");
+            fname = fname.Replace("\"", "");
             // This must run after fname is final, because the stored file name has to match the
             // file written to the FACTURA folder below.
             insertfactura(nrecibo.Text, num, kehuid.Text, empresaid.ToString(), fendianid.ToString(),
