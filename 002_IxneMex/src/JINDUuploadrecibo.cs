@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
@@ -16,6 +17,7 @@ namespace IxneMex
         private string dbpath = Directory.GetCurrentDirectory() + "/shuju/shuju1.db";
         private string dbpath2 = Directory.GetCurrentDirectory() + "/shuju/shuju2.db";
         Class6 c6 = new Class6();
+        private bool sendFailed;
         public JINDUuploadrecibo()
         {
             InitializeComponent();
@@ -26,8 +28,9 @@ namespace IxneMex
             // A plain thread, so the Load handler returns and the window can show while the upload
             // runs.
             System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(upLoadrecibo));
-            // The upload runs on a worker thread and writes to progressBar1 and label1 directly.
-            // With this check switched off, WinForms does not throw for those cross-thread calls.
+            // The upload runs on a worker thread and passes its progressBar1 and label1 writes to
+            // the UI thread through RunOnUi. With this check switched off, WinForms does not throw
+            // for cross-thread calls.
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;//关闭线程安全检查 
             thread.Start();
         }
@@ -61,7 +64,8 @@ namespace IxneMex
             int k = 0;
             // Oldest receipts are sent first. A null modooff is read as 0 and a null payway as
             // DINHEIRO, so the parses below get a value.
-            string sqlstr = "select num,pago,shijian,kehuid,fendianid,entrega,empresaid,caixa,ifnull(modooff,0) modooff,ifnull(payway,'DINHEIRO') payway from Recibo where status=0  order by shijian ";
+            List<long> failedRows = new List<long>();
+            string sqlstr = "select rowid as rid,num,pago,shijian,kehuid,fendianid,entrega,empresaid,caixa,ifnull(modooff,0) modooff,ifnull(payway,'DINHEIRO') payway from Recibo where status=0  order by shijian ";
             SQLiteCommand cmd = new SQLiteCommand(sqlstr, conn);
             SQLiteDataReader reader = cmd.ExecuteReader();
             SqlConnection cnn = new SqlConnection(Class2.connetionString);
@@ -83,21 +87,29 @@ namespace IxneMex
 
                 // This overload sends empty strings for the customer name and NIF. The customer
                 // id, retorna 0 and an empty branch name are passed as they are.
+                sendFailed = false;
                 InsertreciboL(num, Double.Parse(pago), shijian, "", "", clienteid, int.Parse(fendianid), "", Double.Parse(entrega), Int64.Parse(empresaid), caixa, 0, modooff, paywayEn, cnn);
+                if (sendFailed)
+                {
+                    failedRows.Add(Convert.ToInt64(reader["rid"]));
+                }
 
                 k += 1;
                 // Increment adds k, not 1, so the bar grows by 1, 2, 3… After three rows it has
                 // moved 1+2+3=6. Increment stops at Maximum (100 by default), so the bar resets
                 // once it reaches 100.
-                progressBar1.Increment(k);
-
-                // The bar cycles from 0 to 100 again. It shows activity, not the share of rows
-                // done.
-                if (progressBar1.Value == 100)
+                RunOnUi(delegate
                 {
-                    progressBar1.Value = 0;
-                }
-                label1.Text = "已经上传了 " + k + "收据信息";
+                    progressBar1.Increment(k);
+
+                    // The bar cycles from 0 to 100 again. It shows activity, not the share of rows
+                    // done.
+                    if (progressBar1.Value == 100)
+                    {
+                        progressBar1.Value = 0;
+                    }
+                    label1.Text = "已经上传了 " + k + "收据信息";
+                });
             }
 
             conn.Close();
@@ -106,7 +118,8 @@ namespace IxneMex
             // Every unsent receipt is marked sent in one statement. This runs only after the read
             // loop ends and the reader's connection is closed.
             UpdateStatusRecibo();
-            label1.Text = "收据上传完毕 ，并且更新";
+            ResetStatus(dbpath, "Recibo", failedRows);
+            RunOnUi(delegate { label1.Text = "收据上传完毕 ，并且更新"; });
             // Details go up after their receipt headers, on the same SQL Server connection. That
             // connection is closed only after the details finish.
             upLoadrecibodetail(cnn);
@@ -143,7 +156,8 @@ namespace IxneMex
             conn.Open();
 
             int k = 0;
-            string sqlstr = "select num,pago,shijian,kehuid,kehu,kehunif,fendianid,entrega,empresaid,caixa,ifnull(modooff,0) modooff,ifnull(payway,'DINHEIRO') payway  from Recibo where status=0  order by shijian ";
+            List<long> failedRows = new List<long>();
+            string sqlstr = "select rowid as rid,num,pago,shijian,kehuid,kehu,kehunif,fendianid,entrega,empresaid,caixa,ifnull(modooff,0) modooff,ifnull(payway,'DINHEIRO') payway  from Recibo where status=0  order by shijian ";
             SQLiteCommand cmd = new SQLiteCommand(sqlstr, conn);
             SQLiteDataReader reader = cmd.ExecuteReader();
             while (reader.Read())
@@ -161,17 +175,25 @@ namespace IxneMex
                 string payway = reader["payway"].ToString();
 
                 int modooff = int.Parse(reader["modooff"].ToString());
+                sendFailed = false;
                 InsertreciboL(num, Double.Parse(pago), shijian, cliente, clientenif, clienteid, int.Parse(fendianid), "",
                    Double.Parse(entrega), Int64.Parse(empresaid), caixa, 0, modooff, payway, cnn);
+                if (sendFailed)
+                {
+                    failedRows.Add(Convert.ToInt64(reader["rid"]));
+                }
 
                 k += 1;
-                progressBar1.Increment(k);
-
-                if (progressBar1.Value == 100)
+                RunOnUi(delegate
                 {
-                    progressBar1.Value = 0;
-                }
-                label1.Text = "已经上传了 " + k + "收据信息";
+                    progressBar1.Increment(k);
+
+                    if (progressBar1.Value == 100)
+                    {
+                        progressBar1.Value = 0;
+                    }
+                    label1.Text = "已经上传了 " + k + "收据信息";
+                });
             }
 
             conn.Close();
@@ -180,7 +202,8 @@ namespace IxneMex
             // Same order as the other overload. Headers are marked before details are read. The
             // caller owns cnn, and this method leaves it open.
             UpdateStatusRecibo();
-            label1.Text = "收据上传完毕 ，并且更新";
+            ResetStatus(dbpath, "Recibo", failedRows);
+            RunOnUi(delegate { label1.Text = "收据上传完毕 ，并且更新"; });
             upLoadrecibodetail(cnn);
         }
 
@@ -203,7 +226,8 @@ namespace IxneMex
             conn.Open();
             // There is no ordering here. The ifnull defaults let isento, isentocod and pihao be
             // parsed or trimmed without null checks.
-            string sqlstr = "select num,cod,item,quanti,preco,shijian,fendianid,empresaid,caixa,yuanjia,desconto,ifnull(isento,0) isento,ifnull(isentocod,0) isentocod,ifnull(pihao,'') pihao  from Recibodetail where status=0  ";
+            List<long> failedRows = new List<long>();
+            string sqlstr = "select rowid as rid,num,cod,item,quanti,preco,shijian,fendianid,empresaid,caixa,yuanjia,desconto,ifnull(isento,0) isento,ifnull(isentocod,0) isentocod,ifnull(pihao,'') pihao  from Recibodetail where status=0  ";
             SQLiteCommand cmd = new SQLiteCommand(sqlstr, conn);
             SQLiteDataReader reader = cmd.ExecuteReader();
             int k = 0;
@@ -232,8 +256,13 @@ namespace IxneMex
                 // stock in expirapro.
                 if (pihao.Trim() == "")
                 {
+                    sendFailed = false;
                     detailreciboL(num, cod, item, float.Parse(quanti), Double.Parse(preco), shijian, Double.Parse(yuanjia),
                         int.Parse(fendianid), "", desconto + "", int.Parse(isento), Int64.Parse(empresaid), caixa, isentocod, cnn);
+                    if (sendFailed)
+                    {
+                        failedRows.Add(Convert.ToInt64(reader["rid"]));
+                    }
                 }
                 else
                 {
@@ -257,21 +286,25 @@ namespace IxneMex
                 );
                 }
                 k += 1;
-                progressBar1.Increment(k);
-
-                if (progressBar1.Value == 100)
+                RunOnUi(delegate
                 {
-                    progressBar1.Value = 0;
-                }
-                label1.Text = "Ja update  " + k + " local info,wait for done...";
+                    progressBar1.Increment(k);
+
+                    if (progressBar1.Value == 100)
+                    {
+                        progressBar1.Value = 0;
+                    }
+                    label1.Text = "Ja update  " + k + " local info,wait for done...";
+                });
             }
             conn.Close();
             conn.Dispose();
-            label1.Text = "细节上传完毕，现在更新状态！";
+            RunOnUi(delegate { label1.Text = "细节上传完毕，现在更新状态！"; });
             UpdateStatusRecibodetail();
+            ResetStatus(dbpath2, "Recibodetail", failedRows);
             // Setting this exact text fires label1_TextChanged, which closes the form. It has to
             // be the last step of the upload.
-            label1.Text = "成功上传！";
+            RunOnUi(delegate { label1.Text = "成功上传！"; });
         }
         /// <summary>
         /// Marks every detail row still at status 0 in shuju2.db as sent.
@@ -289,8 +322,8 @@ namespace IxneMex
         private void detailreciboL(string num, string cod, string item, float quanti, Double preco, string shijian, Double yuanjia, int fendianid,
             string fendian, string desconto, int isento, Int64 empresaid, string caixa, int isentocod, SqlConnection cnn)
         {
-            // Any error in this batch is caught and dropped, and the caller moves on to the next
-            // line.
+            // Any error in this batch is caught and recorded in sendFailed, and the caller moves on
+            // to the next line.
             try
             {
                 SqlCommand cmdx = new SqlCommand();
@@ -319,6 +352,7 @@ namespace IxneMex
             }
             catch
             {
+                sendFailed = true;
             }
         }
         private void detailreciboLwithPihao(string num, string cod, string item, float quanti, Double preco, string shijian, Double yuanjia, int fendianid,
@@ -377,8 +411,8 @@ namespace IxneMex
             // A null payway is sent as DBNull, because AddWithValue does not accept a plain null.
             cmdx.Parameters.AddWithValue("@fangshi", (object)payway ?? DBNull.Value);
 
-            // Only the execute is guarded. A failed insert is dropped, and the receipt is still
-            // marked sent locally afterwards.
+            // Only the execute is guarded. A failed insert is recorded in sendFailed, and the
+            // caller sets that receipt back to unsent after marking.
             try
             {
                 cmdx.ExecuteNonQuery();
@@ -386,7 +420,46 @@ namespace IxneMex
             }
             catch
             {
+                sendFailed = true;
             }
+        }
+
+        private void RunOnUi(MethodInvoker action)
+        {
+            if (this.InvokeRequired)
+            {
+                try
+                {
+                    this.Invoke(action);
+                }
+                catch (InvalidOperationException)
+                {
+                    // The window was closed during the upload, which goes on without showing it.
+                }
+            }
+            else
+            {
+                action();
+            }
+        }
+
+        private void ResetStatus(string path, string table, List<long> rowids)
+        {
+            if (rowids.Count == 0)
+            {
+                return;
+            }
+            SQLiteConnection conn = new SQLiteConnection("DataSource =" + path + " ;Version=3;Synchronous = NORMAL");
+            conn.Open();
+            foreach (long rid in rowids)
+            {
+                SQLiteCommand cmd = new SQLiteCommand("update " + table + " set status=0 where rowid=@rid", conn);
+                cmd.Parameters.AddWithValue("@rid", rid);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
+            }
+            conn.Close();
+            conn.Dispose();
         }
 
         private void label1_TextChanged(object sender, EventArgs e)
