@@ -263,6 +263,16 @@ namespace IxneMex
             int x = 0;
             int y = 0;
             xfind = 0;
+            for (int ci = panel2.Controls.Count - 1; ci >= 0; ci--)
+            {
+                Control oldc = panel2.Controls[ci];
+                Button oldb = oldc as Button;
+                if (oldb != null && oldb.Image != null)
+                {
+                    oldb.Image.Dispose();
+                }
+                oldc.Dispose();
+            }
             panel2.Controls.Clear();
             SQLiteConnection connection = new SQLiteConnection(SQLiteHelper.ConnectionString);
             connection.Open();
@@ -697,6 +707,10 @@ namespace IxneMex
                 ChangeQ formChange2 = (ChangeQ)Application.OpenForms["ChangeQ"];
                 formChange2.Close();
             }
+            if (dataGridView1.CurrentCell == null)
+            {
+                return;
+            }
             int i = dataGridView1.CurrentCell.RowIndex;
             var quanti = dataGridView1.Rows[i].Cells[3].Value.ToString();
             var cod = dataGridView1.Rows[i].Cells[1].Value.ToString();
@@ -794,21 +808,21 @@ namespace IxneMex
 
         private void button19_Click(object sender, EventArgs e)
         {
+            try
+            {
+                int.Parse(txtPageN.Text);
+            }
+            catch
+            {
+                txtPageN.Focus();
+                return;
+            }
             if (int.Parse(txtPageN.Text) == int.Parse(txtPageAll.Text) && int.Parse(txtPageAll.Text) == 1)
             {
 
             }
             else
             {
-                try
-                {
-                    int.Parse(txtPageN.Text);
-                }
-                catch
-                {
-                    txtPageN.Focus();
-                    return;
-                }
                 if (int.Parse(txtPageN.Text) > int.Parse(txtPageAll.Text))
                 {
                     txtPageN.Text = txtPageAll.Text;
