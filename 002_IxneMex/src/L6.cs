@@ -693,8 +693,9 @@ namespace IxneMex
             iTextSharp.text.Document document = new iTextSharp.text.Document(iTextSharp.text.PageSize.A5, 20f, 20f, 20f, 20f);
             // The file name is shortNum plus the customer text in brackets. FileMode.Create
             // overwrites an earlier file with the same number and customer, and characters that
-            // are not valid in file names make this constructor throw.
-            System.IO.FileStream fileStream = new System.IO.FileStream(Directory.GetCurrentDirectory() + "\\Recibo\\" + shortNum + "(" + text3 + ").pdf", System.IO.FileMode.Create);
+            // are not valid in file names are replaced with '_'.
+            string fileCliente = string.Join("_", text3.Split(System.IO.Path.GetInvalidFileNameChars()));
+            System.IO.FileStream fileStream = new System.IO.FileStream(Directory.GetCurrentDirectory() + "\\Recibo\\" + shortNum + "(" + fileCliente + ").pdf", System.IO.FileMode.Create);
             iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(document, fileStream);
             document.Open();
             document.AddAuthor("");
@@ -819,6 +820,7 @@ namespace IxneMex
             pdfPTable.AddCell(cell6);
             iTextSharp.text.pdf.PdfPCell cell7 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Local: " + Class4.Lojalocal, font))
             {
+                Colspan = 2,
                 HorizontalAlignment = 0,
                 BorderWidthBottom = 0f,
                 BorderWidthTop = 0f,
@@ -1210,6 +1212,7 @@ namespace IxneMex
             pdfPTable4.AddCell(cell22);
             iTextSharp.text.pdf.PdfPCell cell23 = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase("Local: " + Class4.Lojalocal, font))
             {
+                Colspan = 2,
                 HorizontalAlignment = 0,
                 BorderWidthBottom = 0f,
                 BorderWidthTop = 0f,
@@ -1275,7 +1278,7 @@ namespace IxneMex
             // for .pdf.
             Process process = new Process();
             process.StartInfo.CreateNoWindow = true;
-            process.StartInfo.FileName = Directory.GetCurrentDirectory() + "/Recibo/" + shortNum + "(" + text3 + ").pdf";
+            process.StartInfo.FileName = Directory.GetCurrentDirectory() + "/Recibo/" + shortNum + "(" + fileCliente + ").pdf";
             process.Start();
         }
         /// <summary>
