@@ -345,37 +345,44 @@ namespace IxneMex.NewFolder1
             if (confirm == DialogResult.Yes)
             {
                 // 1. 初始化HttpClient
-                using (HttpClient client = new HttpClient())
+                try
                 {
-                    // 2. 构造请求参数（和后端接口参数对应）
-                    var request = new
+                    using (HttpClient client = new HttpClient())
                     {
-                        email = emails,
-                        shujuku = Class2.shujuku, // 从类2获取数据库名
-                        empresa_id = Class2.empresaid() // 从类2获取公司ID
-                    };
+                        // 2. 构造请求参数（和后端接口参数对应）
+                        var request = new
+                        {
+                            email = emails,
+                            shujuku = Class2.shujuku, // 从类2获取数据库名
+                            empresa_id = Class2.empresaid() // 从类2获取公司ID
+                        };
 
-                    // 3. 转换为JSON内容
-                    var content = new StringContent(
-                        JsonConvert.SerializeObject(request),
-                        Encoding.UTF8,
-                        "application/json"
-                    );
+                        // 3. 转换为JSON内容
+                        var content = new StringContent(
+                            JsonConvert.SerializeObject(request),
+                            Encoding.UTF8,
+                            "application/json"
+                        );
 
-                    // 4. 发送POST请求到解绑接口
-                    var response = await client.PostAsync(apiBaseUrl + "unbind", content);
+                        // 4. 发送POST请求到解绑接口
+                        var response = await client.PostAsync(apiBaseUrl + "unbind", content);
 
-                    // On a non-success status nothing is shown and the linked list stays as it
-                    // was.
-                    if (response.IsSuccessStatusCode)
-                    {
+                        // On a non-success status nothing is shown and the linked list stays as it
+                        // was.
+                        if (response.IsSuccessStatusCode)
+                        {
                        
-                        // 5. 核心：解绑成功后刷新列表！
-                        RefreshLinkedAccountants(); // 重新加载已绑定会计
+                            // 5. 核心：解绑成功后刷新列表！
+                            RefreshLinkedAccountants(); // 重新加载已绑定会计
                      
-                        // 提示解绑成功
-                        MessageBox.Show(Class4.isZhongwen ? "已解除" : "Desvinculado");
+                            // 提示解绑成功
+                            MessageBox.Show(Class4.isZhongwen ? "已解除" : "Desvinculado");
+                        }
                     }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show((Class4.isZhongwen ? "连接错误: " : "Erro de conexão: ") + ex.Message);
                 }
             }
         }
@@ -435,43 +442,50 @@ namespace IxneMex.NewFolder1
             };
 
             // 2. 调用后端接口查询已绑定的会计
-            using (HttpClient client = new HttpClient())
+            try
             {
-                var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
-                var response = await client.PostAsync(apiBaseUrl + "get-linked-accountants", content);
-
-                if (response.IsSuccessStatusCode)
+                using (HttpClient client = new HttpClient())
                 {
-                    var result = JsonConvert.DeserializeObject<dynamic>(await response.Content.ReadAsStringAsync());
-                    if (result.success == true)
-                    {
-                        // 3. 把数据绑定到当前绑定的 DataGridView
-                        dgvCurrentAccountants.DataSource = result.data.ToObject<List<LinkedAccountantInfo>>();
+                    var content = new StringContent(JsonConvert.SerializeObject(request), Encoding.UTF8, "application/json");
+                    var response = await client.PostAsync(apiBaseUrl + "get-linked-accountants", content);
 
-                        // 列名中文映射
-                        dgvCurrentAccountants.AutoResizeColumns(); // 自动调整列宽
-                        // Only the Chinese screen gets translated headers. In Portuguese the
-                        // headers stay as the property names, which are already Portuguese.
-                        if (Class4.isZhongwen)
+                    if (response.IsSuccessStatusCode)
+                    {
+                        var result = JsonConvert.DeserializeObject<dynamic>(await response.Content.ReadAsStringAsync());
+                        if (result.success == true)
                         {
-                            dgvCurrentAccountants.Columns["Nome"].HeaderText = "姓名";
-                            dgvCurrentAccountants.Columns["Email"].HeaderText = "邮箱";
-                            dgvCurrentAccountants.Columns["DataConfirmacao"].HeaderText = "绑定时间";
+                            // 3. 把数据绑定到当前绑定的 DataGridView
+                            dgvCurrentAccountants.DataSource = result.data.ToObject<List<LinkedAccountantInfo>>();
+
+                            // 列名中文映射
+                            dgvCurrentAccountants.AutoResizeColumns(); // 自动调整列宽
+                            // Only the Chinese screen gets translated headers. In Portuguese the
+                            // headers stay as the property names, which are already Portuguese.
+                            if (Class4.isZhongwen)
+                            {
+                                dgvCurrentAccountants.Columns["Nome"].HeaderText = "姓名";
+                                dgvCurrentAccountants.Columns["Email"].HeaderText = "邮箱";
+                                dgvCurrentAccountants.Columns["DataConfirmacao"].HeaderText = "绑定时间";
+                            }
+
+
                         }
-
-
-                    }
-                    else
-                    {
-                        // 如果查询失败（比如没绑定会计），清空表格
-                        dgvCurrentAccountants.DataSource = null;
-                        // An empty or failed lookup clears the grid and then shows whatever
-                        // message the service sent. The message box also appears when no
-                        // accountant is linked.
-                        string msg = result.message; // 从后端获取提示信息
-                        MessageBox.Show(msg);
+                        else
+                        {
+                            // 如果查询失败（比如没绑定会计），清空表格
+                            dgvCurrentAccountants.DataSource = null;
+                            // An empty or failed lookup clears the grid and then shows whatever
+                            // message the service sent. The message box also appears when no
+                            // accountant is linked.
+                            string msg = result.message; // 从后端获取提示信息
+                            MessageBox.Show(msg);
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show((Class4.isZhongwen ? "加载失败: " : "Erro ao carregar: ") + ex.Message);
             }
         }
 
