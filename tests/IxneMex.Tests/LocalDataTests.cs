@@ -103,7 +103,37 @@ namespace IxneMex.Tests
             Assert.Equal(new[] { "Agua Luso 0.5L|5602|0.6|12", "Sumo Laranja|5603|2.5|1" }, rows);
             Assert.Equal("9.7", f.button3.Text);
             Assert.Equal("", f.textBox1.Text);
+
+            // an SPU code opens the picker; on a Portuguese machine the numpad's point is still the decimal point
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-PT");
+            Class2.dazhequanxian = true;
+            var t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                var pick = Application.OpenForms.OfType<IxneMex.NewFolder1.FormSelectProduct>().FirstOrDefault();
+                if (pick == null) return;
+                t.Stop();
+                var keys = Descendants(pick).OfType<Button>().Where(b => b.Tag is string).ToList();
+                foreach (string k in new[] { "C", "2", ".", "2", "5" }) keys.First(b => (string)b.Tag == k).PerformClick();
+                Ui.Call(pick, "ProcessVerification");
+                if (pick.Visible) pick.Close();
+            };
+            t.Start();
+            try
+            {
+                f.textBox1.Text = "5601";
+                Ui.Boxes(() => keyUp.Invoke(f, new object[] { f.textBox1, new KeyEventArgs(Keys.Return) }));
+            }
+            finally { t.Dispose(); System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            DataGridViewRow picked = f.dataGridView1.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[1].Value.ToString() == "5601");
+            Assert.Equal(2.25m, Convert.ToDecimal(picked.Cells[2].Value));
             f.Dispose();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
         }
     }
 }

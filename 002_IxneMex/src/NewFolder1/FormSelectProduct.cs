@@ -19,7 +19,7 @@ namespace IxneMex.NewFolder1
         private TextBox txtEditQty;
         /// <summary>
         /// Target of every numpad key. It is set when price or quantity gains focus, and starts on
-        /// price so the keys work before any click.
+        /// price (or on quantity when price editing is not permitted) so the keys work before any click.
         /// </summary>
         private TextBox _activeNumInput; // 追踪当前数字键盘输入的聚焦框
 
@@ -254,7 +254,7 @@ namespace IxneMex.NewFolder1
             txtEditQty.Click += (s, e) => { txtEditQty.SelectAll(); };
 
             // 初始默认绑定价格聚焦
-            _activeNumInput = txtEditPrice;
+            _activeNumInput = hasDazhequanxian ? txtEditPrice : txtEditQty;
 
             // 条码提示
             Label lblInfo = new Label
@@ -424,8 +424,8 @@ namespace IxneMex.NewFolder1
                 }
                 else if (val == ".")
                 {
-                    // At most one decimal point. Whether the result parses also depends on the
-                    // current culture's decimal separator in decimal.TryParse.
+                    // At most one decimal point. TryParseNumpadDecimal reads it as the decimal
+                    // separator in any culture.
                     if (!_activeNumInput.Text.Contains("."))
                         _activeNumInput.Text += ".";
                 }
@@ -521,6 +521,7 @@ namespace IxneMex.NewFolder1
                 resMoreOption resMoreOption = (resMoreOption)Application.OpenForms["resMoreOption"];
                 resMoreOption.Hide();
             }
+            if (this.txtEditPrice == null) return;
             this.txtEditPrice.Focus(); // 挂载后初始焦点落于原价编辑
             HighlightActiveField(this.txtEditPrice, this.txtEditQty);
         }
@@ -544,7 +545,7 @@ namespace IxneMex.NewFolder1
             firstProduct.item = this.txtEditName.Text;
 
             decimal iPreco;
-            if (!decimal.TryParse(this.txtEditPrice.Text, out iPreco))
+            if (!TryParseNumpadDecimal(this.txtEditPrice.Text, out iPreco))
             {
                 System.Windows.Forms.MessageBox.Show((Class4.isZhongwen) ? "请输入有效的价格" : "Preço inválido");
                 return;
@@ -552,7 +553,7 @@ namespace IxneMex.NewFolder1
 
             decimal parsedQty;
             // Quantity must parse and be greater than zero. Price may be zero or negative.
-            if (!decimal.TryParse(this.txtEditQty.Text, out parsedQty) || parsedQty <= 0)
+            if (!TryParseNumpadDecimal(this.txtEditQty.Text, out parsedQty) || parsedQty <= 0)
             {
                 System.Windows.Forms.MessageBox.Show((Class4.isZhongwen) ? "请输入有效的数量" : "Quantidade inválida");
                 return;
@@ -560,12 +561,20 @@ namespace IxneMex.NewFolder1
 
             firstProduct.preco = iPreco;
             firstProduct.precox = iPreco;
-            // Cannot fail here, because the same text parsed a few lines above.
-            firstProduct.quanti = decimal.Parse(this.txtEditQty.Text);
+            // Uses the quantity already parsed a few lines above.
+            firstProduct.quanti = parsedQty;
 
             this.SelectedProduct = firstProduct;
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        private static bool TryParseNumpadDecimal(string text, out decimal value)
+        {
+            string sep = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            if (sep != "." && text.IndexOf('.') >= 0 && text.IndexOf('.') == text.LastIndexOf('.') && !text.Contains(sep))
+                text = text.Replace(".", sep);
+            return decimal.TryParse(text, out value);
         }
 
         protected override void Dispose(bool disposing)
