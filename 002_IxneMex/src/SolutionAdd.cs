@@ -489,7 +489,11 @@ namespace IxneMex
         /// </summary>
         private void dataGridView2_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
-            button4_Click(sender, e);
+            // The row is already removed from the grid here, so its values are read from e.Row.
+            string ID = e.Row.Cells[4].Value.ToString();
+            cs.deleteS(ID);
+            this.Text = "you have delete o pro " + e.Row.Cells[1].Value.ToString() + " from solution " + txtDescrip2.Text;
+            cs.addX(dataGridView2, txtDescrip2.Text);
         }
 
         private void button5_Click(object sender, EventArgs e)

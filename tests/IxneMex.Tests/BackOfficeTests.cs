@@ -114,6 +114,14 @@ namespace IxneMex.Tests
             Click(a, "button4_Click");
             Assert.Equal(new[] { "SOL1" }, TestDb.Rows("select procod from solution where descrip='Kit Teste'").Select(x => x[0].ToString()));
             Assert.Equal(1, set.Rows.Count);
+            // SOL2 back in, then SOL1's row deleted with the keyboard: the grid's current row is then SOL2's
+            found.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "SOL1").Cells[4].Value = false;
+            Answer(DialogResult.OK, () => Click(a, "button5_Click"));
+            DataGridViewRow gone = set.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "SOL1");
+            set.CurrentCell = gone.Cells[0];
+            set.Rows.Remove(gone);
+            Call(a, "dataGridView2_UserDeletedRow", set, new DataGridViewRowEventArgs(gone));
+            Assert.Equal(new[] { "SOL2" }, TestDb.Rows("select procod from solution where descrip='Kit Teste'").Select(x => x[0].ToString()));
             Click(a, "button3_Click");
             Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("select count(*) from solution where descrip='Kit Teste'")));
             Assert.DoesNotContain("Kit Teste", list.Items.Cast<string>());
