@@ -195,8 +195,8 @@ namespace IxneMex
                 title1.Alignment = Element.ALIGN_CENTER;
                 doc.Add(title1);
             }
-            // fendianname here is the operator-and-time name built by the caller.
-            Paragraph title2 = new Paragraph("de Armaze de (" + f1.empresa.Text + ") para Loja (" + fendianname + ")", titlefont);
+            // The destination is the store chosen in the store list.
+            Paragraph title2 = new Paragraph("de Armaze de (" + f1.empresa.Text + ") para Loja (" + textBox1.Text + ")", titlefont);
             title2.Alignment = Element.ALIGN_LEFT;
             doc.Add(title2);
             //resumo
