@@ -73,6 +73,10 @@ namespace IxneMex
 
         private void dataGridView3_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             // The click has already moved CurrentCell, so its row is the clicked one.
             int rowid = dataGridView3.CurrentCell.RowIndex;
             selectedFendianid = dataGridView3.Rows[rowid].Cells[1].Value.ToString();
