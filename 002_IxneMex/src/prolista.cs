@@ -523,7 +523,7 @@ namespace IxneMex
             {
                
             }
-            else
+            else if (e.RowIndex >= 0)
                 adddc();
         }
         private void dataGridView1_KeyUp(object sender, KeyEventArgs e)
@@ -838,12 +838,12 @@ namespace IxneMex
             int x2 = int.Parse(txtPageAll.Text);
             if (x1 < x2)
             {
-                showdata(itemfind, iscodfind4, x1 + 1);
+                showpage(x1 + 1);
                 txtPageN.Text = (x1 + 1).ToString();
             }
             else if (x1 == x2)
             {
-                showdata(itemfind, iscodfind4, 1);
+                showpage(1);
                 txtPageN.Text = "1";
             }
         }
@@ -878,12 +878,12 @@ namespace IxneMex
             int x2 = int.Parse(txtPageAll.Text);
             if (x1 > 1)
             {
-                showdata(itemfind, iscodfind4, x1 - 1);
+                showpage(x1 - 1);
                 txtPageN.Text = (x1 - 1).ToString();
             }
             else if (x1 == 1)
             {
-                showdata(itemfind, iscodfind4, x2);
+                showpage(x2);
                 txtPageN.Text = (x2).ToString();
             }
 
@@ -915,7 +915,7 @@ namespace IxneMex
                 {
                     txtPageN.Text = "1";
                 }
-                showdata(itemfind, iscodfind4, int.Parse(txtPageN.Text));
+                showpage(int.Parse(txtPageN.Text));
             }
         }
 
@@ -926,6 +926,15 @@ namespace IxneMex
         private void txtPageN_Click(object sender, EventArgs e)
         {
             ischoosePn = true;
+        }
+
+        private void showpage(int y)
+        {
+            using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
+            {
+                cnn.Open();
+                showdata(itemfind, iscodfind4, y, cnn);
+            }
         }
     }
 }
