@@ -448,7 +448,7 @@ namespace IxneMex
             {
                 e.Graphics.DrawString(Class2.nameloja, fo1, Brushes.Black, rectangle, format);
                 e.Graphics.DrawString("NIF:" + Class2.niflojax, fo1, Brushes.Black, 0, dangao + 45);
-                e.Graphics.DrawString("Movel:" + Class2.movelloja, fo1, Brushes.Black, 0, dangao + 60);
+                e.Graphics.DrawString("Movel:" + Class2.movellojax, fo1, Brushes.Black, 0, dangao + 60);
                 e.Graphics.DrawString("Local:" + Class2.locallojax, fo1, Brushes.Black, 0, dangao + 75);
             }
             else
