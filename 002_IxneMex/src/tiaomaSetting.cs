@@ -150,7 +150,13 @@ namespace IxneMex
             this.Text = "you select " + printerM + "";
             // textBox2 must hold an integer, because it is saved as the label's start x offset
             // together with the printer name.
-            c6.Insertshuju(printerM, "label", int.Parse(textBox2.Text));
+            int xOffset;
+            if (!int.TryParse(textBox2.Text, out xOffset))
+            {
+                MessageBox.Show(Class4.isZhongwen ? "打印横向起始点必须是整数" : "Left start print Point must be an integer");
+                return;
+            }
+            c6.Insertshuju(printerM, "label", xOffset);
             Class6.labelPrinter = printerM;
             // The offset is read back from storage rather than taken from the parsed text, so the
             // message shows what was actually stored.
