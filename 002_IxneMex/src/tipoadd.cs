@@ -158,6 +158,7 @@ namespace IxneMex
                 this.showdata();
                 this.textBox1.Text = "";
                 this.pictureBox1.Image = null;
+                this.isPicSeleted = false;
                 // Refresh Res only if it was the window that opened this one.
                 if (isfromres)
                 {
@@ -363,6 +364,10 @@ namespace IxneMex
             DialogResult dialogResult = MessageBox.Show(text, "DELETE", MessageBoxButtons.YesNo);
             if (dialogResult == DialogResult.Yes)
             {
+                if (this.dataGridView1.CurrentCell == null)
+                {
+                    return;
+                }
                 int currentCellAddress = this.dataGridView1.CurrentCell.RowIndex;
                 string text2 = this.dataGridView1.Rows[currentCellAddress].Cells[1].Value.ToString();
                 string text3 = this.dataGridView1.Rows[currentCellAddress].Cells[0].Value.ToString();
@@ -470,6 +475,10 @@ namespace IxneMex
         {
 
 
+            if (this.dataGridView1.CurrentCell == null)
+            {
+                return;
+            }
             int currentCellAddress = this.dataGridView1.CurrentCell.RowIndex;
             string text = this.dataGridView1.Rows[currentCellAddress].Cells[0].Value.ToString().Trim();
 
@@ -621,6 +630,7 @@ namespace IxneMex
             this.button1.Visible = true;
             this.button5.Visible = false;
             this.pictureBox1.Image = null;
+            this.isPicSeleted = false;
             this.textBox1.Text = "";
             this.checkBox2.Checked = false;
             this.checkBox3.Checked = false;
