@@ -18,13 +18,17 @@ namespace IxneMex
             string text3 = numFacturaComAnoLoja + "(" +
               cliente.Text.Replace(".", " ")
               .Trim() + ").pdf";
-            // Only backslash, slash, pipe and single quote are stripped from the file name, after
-            // dots in the customer name were turned into spaces. For example, invoice 12/2024 for
-            // customer "A.B Lda" gives "122024(A B Lda).pdf".
+            // Backslash, slash, pipe, single quote, colon, question mark, asterisk and double quote
+            // are stripped from the file name, after dots in the customer name were turned into
+            // spaces. For example, invoice 12/2024 for customer "A.B Lda" gives "122024(A B Lda).pdf".
             text3 = text3.Replace("\\", "");
             text3 = text3.Replace("/", "");
             text3 = text3.Replace("|", "");
             text3 = text3.Replace("'", "");
+            text3 = text3.Replace(":", "");
+            text3 = text3.Replace("?", "");
+            text3 = text3.Replace("*", "");
+            text3 = text3.Replace("\"", "");
             // The sale is recorded before any directory or file work starts, so the record exists
             // even when a later step throws and no PDF is written. The stored file name is text3,
             // which must match the name used for the file below.
