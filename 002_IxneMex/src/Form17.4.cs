@@ -57,8 +57,10 @@ namespace IxneMex
            
             // "/" is dropped from the number, dots in the client name become spaces and only the
             // two ends are trimmed. For example, number 12/2024 with client "Cliente A. Lda" gives
-            // "122024(Cliente A  Lda).pdf", with a double space inside.
+            // "122024(Cliente A  Lda).pdf", with a double space inside. Characters not allowed in
+            // file names are then dropped.
             string filepath = filename.Replace("/", "") + "(" + cliente.Text.Replace(".", " ").Trim() + ").pdf";
+            filepath = filepath.Replace("\\", "").Replace("/", "").Replace("|", "").Replace(":", "").Replace("?", "").Replace("*", "").Replace("\"", "");
             
 
             // The invoice is recorded before any PDF work starts. An exception further down still

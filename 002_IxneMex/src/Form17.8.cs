@@ -20,6 +20,7 @@ namespace IxneMex
             numf = getnumfactura();
             string IUD = ce.IUDget("02", ClassEfatura.reposi, ClassEfatura.LED, numf.ToString(), now.ToString("yyyy"), now.ToString("MM"), now.ToString("dd"));
             pdfname = numf + "(" + cliente.Text + ").pdf";
+            pdfname = pdfname.Replace("\\", "").Replace("/", "").Replace("|", "").Replace(":", "").Replace("?", "").Replace("*", "").Replace("\"", "");
             insertfactura(nrecibo.Text, numf.ToString(), kehuid.Text, empresaid.ToString(), fendianid.ToString(), pago.Text, pdfname, f1.operador.Text, txtIsento.Text);
             using (SqlConnection cnn = new SqlConnection(Class2.connetionString))
             {
