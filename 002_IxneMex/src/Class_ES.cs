@@ -1,4 +1,4 @@
-// zhu.4.cs names these namespaces in using lines and uses nothing from them.
+// zhu.MenuSync.cs names these namespaces in using lines and uses nothing from them.
 namespace IxneMex.Class_ES
 {
     internal static class ClassES { }

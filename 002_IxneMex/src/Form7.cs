@@ -12,7 +12,7 @@ namespace IxneMex
         Class7 c7 = new Class7();
         ClassLocalKeydata clk = new ClassLocalKeydata();
 
-        // The keys read at login (zhu.3.cs timer, zhu.2.cs printnow, Form1 blackfriday).
+        // The keys read at login (zhu.Events.cs timer, zhu.Sale.cs printnow, Form1 blackfriday).
         static readonly string[] keys = { "jiezhangprint", "pendingprint", "naicaiDian", "label", "labeldibu", "yuyin", "a5recibo", "talaoOnline",
             "checkExpira", "precocomiva", "previsual", "pdfprinter", "papelsize", "quantiPdfPrint", "markBottom", "blackfriday", "blackfridayRange" };
 
