@@ -96,18 +96,18 @@ namespace IxneMex
                     }
                     // The name is the operator name, a space, and the time as yyyyMMdd HHmmss. It
                     // is used both as the PDF name and in the history entry.
-                    string fendianname = f1.operador.Text + " " + DateTime.Now.ToString("yyyyMMdd HHmmss");
+                    string pdfname = f1.operador.Text + " " + DateTime.Now.ToString("yyyyMMdd HHmmss");
                     // The slip reads the sale grid, so it has to be written before that grid is
                     // cleared below.
-                    savepdf(fendianname);
+                    savepdf(pdfname);
                     Class3 c3 = new Class3();
                     string history = "";
                     if (c4.getYuyan() == "1")
                     {
-                        history = f1.operador.Text + " Gerar lista de saída from armaze, o file pdf é："+ fendianname;
+                        history = f1.operador.Text + " Gerar lista de saída from armaze, o file pdf é："+ pdfname;
                     }
                     else {
-                        history = f1.operador.Text + " 生成出库单，文件名为：" + fendianname;
+                        history = f1.operador.Text + " 生成出库单，文件名为：" + pdfname;
                     }
                     c3.HistoryAdd( history); 
                     //解鎖返回結帳界面
@@ -147,11 +147,11 @@ namespace IxneMex
             cmd.ExecuteNonQuery();
             conn.Close();
         }
-        private void savepdf(string fendianname)
+        private void savepdf(string pdfname)
         {
             // A second timestamp is appended using hh, the 12-hour clock, so the file name carries
             // the time twice.
-            string fName = fendianname + "-" + DateTime.Now.ToString("yyyyMMdd hhmmss");
+            string fName = pdfname + "-" + DateTime.Now.ToString("yyyyMMdd hhmmss");
             DirectoryInfo directoryInfo = new DirectoryInfo(Directory.GetCurrentDirectory() + "\\EstoqueF");//EstoqueF为estoque From armaze
             if (!directoryInfo.Exists)
             {
