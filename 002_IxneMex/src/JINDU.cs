@@ -6,8 +6,8 @@ namespace IxneMex
 {
     /// <summary>
     /// Progress window of the full local download (opened by zhu after shuju.db is deleted): resets the
-    /// local version, applies the caixaTongbu change queue (shop prices first: the product step clears the PC's whole
-    /// queue), then pulls the catalogue, which replaces the queued products by id.
+    /// local version, applies the caixaTongbu change queue (shop prices, then products), then pulls the catalogue,
+    /// which replaces the queued products by id.
     /// </summary>
     public partial class JINDU : Form
     {

@@ -60,6 +60,7 @@ namespace IxneMex
                                 // which is what the update and delete paths match on.
                                 fillTableP(dr1[0].ToString(), dr1[1].ToString(), dr1[2].ToString(), dr1[3].ToString(), dr1[4].ToString(), dr1[5].ToString(), dr1[6].ToString(), dr1[7].ToString(), dr1[9].ToString(), dr1[10].ToString(), dr1[11].ToString(), dr1[12].ToString(), dr1[13].ToString(), int.Parse(dr1[16].ToString()), 
                                     dr1["empresaid"].ToString());
+                                tongbuids.Add(dr1[15].ToString());
                                 c++;
                                 jindu.progressBar1.Increment(c);
                                 if (jindu.progressBar1.Value == 100)
@@ -77,7 +78,7 @@ namespace IxneMex
 
 
                                 UpdateProdutoLocal(dr1[0].ToString(), dr1[1].ToString(), dr1[2].ToString(), dr1[3].ToString(), dr1[4].ToString(), dr1[5].ToString(), dr1[6].ToString(), dr1[7].ToString(), dr1[9].ToString(), dr1[10].ToString(), dr1[11].ToString(), dr1[12].ToString(), dr1[13].ToString(), int.Parse(dr1[16].ToString()), dr1["empresaid"].ToString());
-                       
+                                tongbuids.Add(dr1[15].ToString());
 
                                 u++;
                                 jindu.progressBar1.Increment(c);
@@ -94,8 +95,8 @@ namespace IxneMex
                 FindTongbuDeleteProduto(cnn1);
                 
 
-// Clears every change row for this PC, including ones that arrived after the reads above and were
-// never applied. Rows are not cleared one by one here.
+// Clears the change rows applied above, one by one; rows that arrived after the reads, or of
+// another type, stay for the next sync.
 ProdutoTongbudeletePC(cnn1);
                 cnn1.Close();
                 cnn1.Dispose();
@@ -115,6 +116,7 @@ ProdutoTongbudeletePC(cnn1);
                         // Only the local product is removed here. The change row is cleared later
                         // by ProdutoTongbudeletePC.
                         DeleteProdutoLocal(long.Parse(dr1[0].ToString()));
+                        tongbuids.Add(dr1[1].ToString());
                     }
                 }
             }
@@ -173,14 +175,17 @@ ProdutoTongbudeletePC(cnn1);
                 command.ExecuteNonQuery();
             }
         }
+        private System.Collections.Generic.List<string> tongbuids = new System.Collections.Generic.List<string>();
         private void ProdutoTongbudeletePC(SqlConnection cnn)
         {
+            foreach (string idx in tongbuids)
             using (SqlCommand command = new SqlCommand())
             {
                 command.Connection = cnn;
                 command.CommandType = CommandType.Text;
-                command.CommandText = "delete caixaTongbu   where  pc=@pc ";
+                command.CommandText = "delete caixaTongbu   where  pc=@pc and id=@idx ";
                 command.Parameters.AddWithValue("@pc", Class2.GetMacAddress() ?? "");
+                command.Parameters.AddWithValue("@idx", idx);
                 command.ExecuteNonQuery();
             }
         }

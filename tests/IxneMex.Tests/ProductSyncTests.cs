@@ -165,6 +165,10 @@ namespace IxneMex.Tests
             Assert.Equal(new[] { "Q1|2.2|7", "Q2|3.3|7" }, Local("select cod,preco,fendianid from ProdutoC order by cod"));
             // the till's queue is emptied, another till's rows stay
             Assert.Equal(new[] { "OUTRO-PC" }, TestDb.Rows("select pc from caixaTongbu").Select(r => r[0].ToString()));
+            // a shop price queued after the shop price step is left for the next sync by the product step
+            TestDb.Exec(q, "@pc", pc, "@t", "proC", "@s", 3, "@id", 0, "@c", "Q1");
+            new produtoTongbu().AddandUpdatePro();
+            Assert.Equal(new[] { "proC" }, TestDb.Rows("select type from caixaTongbu where pc=@pc", "@pc", pc).Select(r => r[0].ToString()));
 
             // with the API up the whole catalogue comes too: a product both queued and downloaded is stored once
             TestDb.Exec(ins, "@c", "Q4", "@i", "Quark", "@p", 1.8, "@d", 0);
