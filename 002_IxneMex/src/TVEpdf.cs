@@ -52,8 +52,8 @@ namespace IxneMex
                 MessageBox.Show(Class4.isZhongwen ? "服务器紧张，请重试,或者切换到断网模式！" : "O servidor está ocupado, tente novamente ou usa modo off");
                 return;
             }
-            rp.detailreciboCarrinho(datatime);
-            rp.connectionx.Close();
+            try { rp.detailreciboCarrinho(datatime); }
+            finally { rp.connectionx.Close(); }
             rp.Dispose();
             savepdf(rp.num, datatime, total, entrega1);
 

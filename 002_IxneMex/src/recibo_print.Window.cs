@@ -49,7 +49,7 @@ namespace IxneMex
             {
                 if (checkBox1.Checked)
                 {
-                    kehudeveprint();
+                    try { kehudeveprint(); } finally { connectionx?.Dispose(); }
                     return;
                 }
                 Text = Class4.isZhongwen ? "钱不够" : "Dinhero entrega nao sufficiente";
@@ -57,7 +57,7 @@ namespace IxneMex
             }
             else
             {
-                normalprint();
+                try { normalprint(); } finally { connectionx?.Dispose(); }
             }
         }
 
