@@ -27,6 +27,8 @@ CREATE TABLE dbo.recibo (
     jaenvia int,
     jaReporte nvarchar(50)
 );
+-- num holds the shop and the day, so a number taken twice is refused and the till's retry takes a free one
+CREATE UNIQUE INDEX recibo_num ON dbo.recibo(num);
 
 -- sale lines: recibodetail (shujuku PFS1), recibodetail2 (others), recibodetail3 (PFS),
 -- Lrecibodetail (uploaded from offline mode)

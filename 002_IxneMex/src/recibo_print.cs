@@ -862,8 +862,8 @@ namespace IxneMex
                 string today = DateTime.Now.ToString("yyyy-MM-dd");
                 string tomorrow = DateTime.Now.AddDays(1).ToString("yyyy-MM-dd");
                 // The count is not locked, so two tills counting at the same moment get the same
-                // number. A deleted recibo from today also lowers the count and can repeat an
-                // earlier number.
+                // number, and a deleted recibo from today lowers the count and repeats one. The
+                // server refuses the second insert of a number and backgroundWorker2 finds a free one.
                 string query = "SELECT count(id) FROM recibo where   fendianid=@fendianid and shijian>=@today and shijian<@tomorrow ";
                 SqlCommand command = new SqlCommand(query, connectionx);
                 command.Parameters.AddWithValue("@fendianid", fendianid ?? "");

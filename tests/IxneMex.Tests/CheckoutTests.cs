@@ -158,9 +158,8 @@ namespace IxneMex.Tests
             TestDb.Exec("INSERT INTO recibo(num,pago,shijian,fendianid,empresaid,retorna) VALUES (@a,10,@d,73,1,0)", "@a", "3-2-A-73-" + Today + "-3", "@d", day);
             recibo_print rp = Checkout("73", "", "0", Line("F73", "Leite", 2, 60));
             var worker = Field<System.ComponentModel.BackgroundWorker>(rp, "backgroundWorker2");
-            Class2.empresaidx = null; // the server refuses the header
+            // today's count gives -3, a number already taken (-2 was deleted): the server refuses the header
             int boxes = Boxes(() => Pay(rp, "120"));
-            Class2.empresaidx = "1";
             for (int i = 0; i < 100 && worker.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
 
             Assert.Equal(1, boxes);
