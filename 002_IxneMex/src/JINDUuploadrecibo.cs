@@ -266,6 +266,7 @@ namespace IxneMex
                 }
                 else
                 {
+                    sendFailed = false;
                     detailreciboLwithPihao(
                     num,
                     cod,
@@ -284,6 +285,10 @@ namespace IxneMex
                     cnn,
                     pihao
                 );
+                    if (sendFailed)
+                    {
+                        failedRows.Add(Convert.ToInt64(reader["rid"]));
+                    }
                 }
                 k += 1;
                 RunOnUi(delegate
@@ -378,8 +383,16 @@ namespace IxneMex
             cmdx.Parameters.AddWithValue("@isento", isento);
             cmdx.Parameters.AddWithValue("@empresaid", empresaid);
             cmdx.Parameters.AddWithValue("@caixa", caixa);
-            cmdx.ExecuteNonQuery();
-            cmdx.Dispose();
+            // As in detailreciboL, a failed batch is recorded in sendFailed for the caller.
+            try
+            {
+                cmdx.ExecuteNonQuery();
+                cmdx.Dispose();
+            }
+            catch
+            {
+                sendFailed = true;
+            }
         }
 
         private void InsertreciboL(string num, Double pago, string shijian, string cliente, string clientenif, string clienteid, int fendianid,
