@@ -297,8 +297,8 @@ namespace IxneMex
         /// </summary>
         private void Button1_Click(object sender, EventArgs e)
         {
-            // CurrentCell is null when the grid has no rows, so this handler fails on an empty
-            // list.
+            // CurrentCell is null when the grid has no rows: an empty list loads nothing.
+            if (dataGridView1.CurrentCell == null) return;
             int row = dataGridView1.CurrentCell.RowIndex;
             String clientex = dataGridView1.Rows[row].Cells[5].Value.ToString();
             pudatainzhu(textBox1.Text, 0);

@@ -252,6 +252,11 @@ namespace IxneMex.Tests
             search.Text = "Joao";
             Call(p, "TextBox2_KeyUp", search, new KeyEventArgs(Keys.Return));
             Assert.Equal(new[] { "78" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["paihao"].Value.ToString()));
+            // a search that finds nothing leaves an empty list, and load then does nothing
+            search.Text = "Ninguem";
+            Call(p, "TextBox2_KeyUp", search, new KeyEventArgs(Keys.Return));
+            Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
+            Click(p, "Button1_Click");
             p.Close();
         }
 
