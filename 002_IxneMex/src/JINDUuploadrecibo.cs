@@ -253,20 +253,15 @@ namespace IxneMex
                 int isentocod = int.Parse(reader["isentocod"].ToString());
                 string pihao = reader["pihao"].ToString();
                 // A blank or whitespace pihao takes the plain insert. A batch value also lowers
-                // stock in expirapro.
+                // stock in expirapro. Either insert records a failure in sendFailed.
+                sendFailed = false;
                 if (pihao.Trim() == "")
                 {
-                    sendFailed = false;
                     detailreciboL(num, cod, item, float.Parse(quanti), Double.Parse(preco), shijian, Double.Parse(yuanjia),
                         int.Parse(fendianid), "", desconto + "", int.Parse(isento), Int64.Parse(empresaid), caixa, isentocod, cnn);
-                    if (sendFailed)
-                    {
-                        failedRows.Add(Convert.ToInt64(reader["rid"]));
-                    }
                 }
                 else
                 {
-                    sendFailed = false;
                     detailreciboLwithPihao(
                     num,
                     cod,
@@ -285,10 +280,10 @@ namespace IxneMex
                     cnn,
                     pihao
                 );
-                    if (sendFailed)
-                    {
-                        failedRows.Add(Convert.ToInt64(reader["rid"]));
-                    }
+                }
+                if (sendFailed)
+                {
+                    failedRows.Add(Convert.ToInt64(reader["rid"]));
                 }
                 k += 1;
                 RunOnUi(delegate

@@ -178,13 +178,14 @@ ProdutoTongbudeletePC(cnn1);
         private System.Collections.Generic.List<string> tongbuids = new System.Collections.Generic.List<string>();
         private void ProdutoTongbudeletePC(SqlConnection cnn)
         {
+            string pc = Class2.GetMacAddress() ?? "";
             foreach (string idx in tongbuids)
             using (SqlCommand command = new SqlCommand())
             {
                 command.Connection = cnn;
                 command.CommandType = CommandType.Text;
                 command.CommandText = "delete caixaTongbu   where  pc=@pc and id=@idx ";
-                command.Parameters.AddWithValue("@pc", Class2.GetMacAddress() ?? "");
+                command.Parameters.AddWithValue("@pc", pc);
                 command.Parameters.AddWithValue("@idx", idx);
                 command.ExecuteNonQuery();
             }
